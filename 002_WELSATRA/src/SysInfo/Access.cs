@@ -8,8 +8,6 @@ using System.IO;
 using WELSATRA.Model;
 using WELSATRA.Model.SysInfo;
 using WELSATRA.BLL.SysInfo;
-using WELSATRA.BLL.BillInfo;
-using WELSATRA.BLL.Print;
 
 namespace WELSATRA.SysInfo
 {
@@ -173,10 +171,10 @@ namespace WELSATRA.SysInfo
                     bool flag1 = true;
                     string path1 = "";
                     string file1 = "";
-                    // A path with ":\" at index 1, such as "C:\Data\a.mdb", counts as absolute.
+                    // A path with ":\" at index 1, such as "C:\Data\a.mdb", or starting with "/" counts as absolute.
                     // Anything else is taken as relative to the startup path, so "\DataBase\a.mdb"
                     // becomes StartupPath + "\DataBase\a.mdb".
-                    if (Way1.IndexOf(":\\", 1) == 1) { }
+                    if (Way1.IndexOf(":\\", 1) == 1 || Way1.StartsWith("/")) { }
                     else { Way1 = Application.StartupPath + Way1; }
                     // Keeps everything up to and including the last backslash. For example,
                     // "C:\Data\a.mdb" gives "C:\Data\". The flag stops later, shorter matches from
@@ -250,7 +248,7 @@ namespace WELSATRA.SysInfo
                     String file2 = "";
                     FilePath = Txt_load.Text.Trim();
                     // Same absolute-or-relative rule as in the backup branch.
-                    if (Way1.IndexOf(":\\", 1) == 1){}
+                    if (Way1.IndexOf(":\\", 1) == 1 || Way1.StartsWith("/")){}
                     else { Way1 = Application.StartupPath + Way1; }
                     for (int i = Way1.Length-1; i >= 0; i--)
                     {

@@ -477,6 +477,7 @@ namespace WELSATRA.Weight
             retselectflag = false;
             rettareflag = false;
             retgrossflag = false;
+            CarCode = false;
 
             FloatTxt_Money.Enabled = true;
             FloatTxt_Gross.Enabled = true;

@@ -6,7 +6,6 @@ using FastReport;
 using WELSATRA.BLL;
 using System.Collections.Generic;
 using WELSATRA.Model.SysInfo;
-using Excel = Microsoft.Office.Interop.Excel;//excel
 using WELSATRA.BLL.Weight;
 using WELSATRA.Model.Weight;
 using WELSATRA.BLL.PublicFun;
@@ -319,6 +318,8 @@ namespace WELSATRA.Weight
             }
             else
             {
+                //系统标签
+                ziduanming();
                 // Quantity 1 is shown explicitly here; the other branch does not change its
                 // visibility.
                 Lab_NumBy1.Visible = true;
@@ -348,8 +349,6 @@ namespace WELSATRA.Weight
                 FloatTxt_ImpurityRate.Visible = false;
                 label16.Visible = false;
                 label17.Visible = false;
-                //系统标签
-                ziduanming();
             }
         }
 

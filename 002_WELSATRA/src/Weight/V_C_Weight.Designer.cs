@@ -1265,9 +1265,9 @@ namespace WELSATRA.Weight
             // 
             this.cmb_SelectType.FormattingEnabled = true;
             this.cmb_SelectType.Items.AddRange(new object[] {
-            "查询未完成的记录",
+            "查询所有记录",
             "查询已完成的记录",
-            "查询所有记录"});
+            "查询未完成的记录"});
             this.cmb_SelectType.Location = new System.Drawing.Point(475, 385);
             this.cmb_SelectType.Name = "cmb_SelectType";
             this.cmb_SelectType.Size = new System.Drawing.Size(121, 20);
@@ -1672,6 +1672,7 @@ namespace WELSATRA.Weight
             this.mycomm.Unit = "kg";
             this.mycomm.weight += new MyComm.MyComm.Weight(this.mycomm_weight);
             this.mycomm.Steady_Event += new MyComm.MyComm.SteadyEvent(this.mycomm_Steady_Event);
+            this.mycomm.Card_Event += new MyComm.MyComm.CardEvent(this.mycomm_Card_Event);
             // 
             // Lab_Company
             // 

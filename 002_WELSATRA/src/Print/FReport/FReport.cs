@@ -8,7 +8,6 @@ using WELSATRA.BLL.SysInfo;
 using WELSATRA.BLL.PublicFun;
 using WELSATRA.Model;
 using WELSATRA.Model.SysInfo;
-using WELSATRA.BLL.BillQuery;
 
 namespace WELSATRA.Print.FReport
 {
