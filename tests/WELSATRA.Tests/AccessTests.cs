@@ -90,7 +90,11 @@ namespace WELSATRA.Tests
                 Assert.False(File.Exists(Path.Combine(Dir, "DataBase", "WELSATRA.mdb")));
                 Assert.True(File.Exists(Path.Combine(Dir, "DataBase", "restored.mdb")));
                 Assert.Equal(Dir + "\\DataBase\\restored.mdb", Live);
-                Assert.Equal("", BLL.Weight.WeightBLL.SelectType().Tables[0].Rows[0]["Name"].ToString() == "全部" ? "" : "not the seeded set");
+                DAL.DataBase.Execute("update BaseInfo set Company = 'restored' where Id = 1");
+                Assert.Equal(Path.Combine(Dir, "DataBase", "restored.mdb"), DAL.DataBase.DataFile);
+                Weight.V_C_Weight weight = OpenWeight();
+                Assert.Equal("restored", Get<Label>(weight, "Lab_Company").Text);
+                weight.Close();
             }
             finally
             {

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using TextBox = WELSATRA.Control.TextBox.TextBox;
 using WELSATRA.BLL.Weight;
 using WELSATRA.Control.MyComboBox;
 using WELSATRA.Control.TextBox;
@@ -46,12 +47,10 @@ namespace WELSATRA.Tests
                 Assert.Equal(Today + "0002", Text(form, "Lab_Code"));
                 Assert.Equal(new[] { "采购", "销售", "对外" }, C<MyComboBox>(form, "Com_Type").Items.Cast<object>().Select(i => i.ToString()));
                 Assert.Equal("毛重", Text(form, "Lab_Gross"));
-                MyDataGridViewRows(form, rows =>
-                {
-                    Assert.Equal(1, rows.Count);
-                    Assert.Equal("京C11111", rows[0]["CarCode"]);
-                    Assert.Equal("采购", rows[0]["Type"]);
-                });
+                DataRowCollection rows = C<DataTable>(form, "dt_data").Rows;
+                Assert.Equal(1, rows.Count);
+                Assert.Equal("京C11111", rows[0]["CarCode"]);
+                Assert.Equal("采购", rows[0]["Type"]);
                 Assert.Equal("车号", C<DataGridViewColumn>(form, "Col_CarCode").HeaderText);
             }
             finally
@@ -60,9 +59,371 @@ namespace WELSATRA.Tests
             }
         }
 
-        static void MyDataGridViewRows(V_C_Weight form, Action<DataRowCollection> check)
+
+        /// <summary>
+        /// Enters a plate as the operator does: types it and leaves the box.
+        /// </summary>
+        static void Plate(V_C_Weight form, string plate)
         {
-            check(C<DataTable>(form, "dt_data").Rows);
+            C<TextBox>(form, "Txt_CarCode").Text = plate;
+            Handle(form, "Txt_CarCode_Leave");
+        }
+
+        static System.Collections.Generic.List<string> Save(V_C_Weight form)
+        {
+            return Modal(() => Handle(form, "Btn_Save_Click"));
+        }
+
+        static DataRow Record(string plate)
+        {
+            return DAL.DataBase.Query("select * from V_WeightRecord where CarCode = @CarCode order by Id desc", "@CarCode", plate).Tables[0].Rows[0];
+        }
+
+        static V_C_Weight OpenFixed()
+        {
+            Reset();
+            SetConfig("Weight", "Flag", "1");
+            return OpenWeight();
+        }
+
+        [Fact]
+        public void GrossAndTareFromTheFixedSettingsGiveNetFinalNetAndMoney()
+        {
+            V_C_Weight form = OpenFixed();
+            try
+            {
+                C<FloatTextBox>(form, "FloatTxt_Price").Text = "2.5";
+                Handle(form, "Btn_Tare_Click");
+                Assert.Equal("10000", Text(form, "FloatTxt_Tare"));
+                Assert.False(C<Button>(form, "Btn_Gross").Enabled);
+                Assert.Equal("0", Text(form, "FloatTxt_Net"));
+                Handle(form, "Btn_Gross_Click");
+                Assert.Equal("30000", Text(form, "FloatTxt_Gross"));
+                Assert.False(C<Button>(form, "Btn_Tare").Enabled);
+                Assert.Equal("20000", Text(form, "FloatTxt_Net"));
+                Assert.Equal("20000", Text(form, "FloatTxt_EndNet"));
+                Assert.Equal(50000m, decimal.Parse(Text(form, "FloatTxt_Money")));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void APlateFindsItsOpenRecordOrItsStoredTareAndTheDialogAddsANewPlate()
+        {
+            V_C_Weight form = OpenFixed();
+            try
+            {
+                Plate(form, "京C11111");
+                Handle(form, "Btn_Gross_Click");
+                string code = Text(form, "Lab_Code");
+                Assert.Empty(Save(form));
+                Plate(form, "京C11111");
+                Assert.Equal(code, Text(form, "Lab_Code"));
+                Assert.Equal("30000", Text(form, "FloatTxt_Gross"));
+                Assert.False(C<FloatTextBox>(form, "FloatTxt_Gross").Enabled);
+                Assert.Equal("采购", C<MyComboBox>(form, "Com_Type").SelectedText);
+
+                Handle(form, "Btn_Fresh_Click");
+                Plate(form, "京A12345");
+                Assert.Equal("5000", Text(form, "FloatTxt_Tare"));
+                Assert.False(C<FloatTextBox>(form, "FloatTxt_Tare").Enabled);
+                Assert.Equal("王师傅", Text(form, "Txt_Driver"));
+
+                var boxes = Modal(() => Handle(form, "Btn_CarCode_Click"), f =>
+                {
+                    f.Controls.Find("Txt_CarCode", true)[0].Text = "京D99999";
+                    ((Button)f.Controls.Find("Btn_OK", true)[0]).PerformClick();
+                });
+                Assert.Equal(new[] { "车号|" }, boxes);
+                Assert.Equal("京D99999", Text(form, "Txt_CarCode"));
+                Assert.Equal(1, WeightBLL.SelectCar("京D99999").Tables[0].Rows.Count);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ANameConfirmedOrPickedFillsTheFieldItsCodeAndTheItemsPrice()
+        {
+            Reset();
+            V_C_Weight form = OpenWeight();
+            try
+            {
+                TextBox item = C<TextBox>(form, "Txt_Item");
+                item.Text = "玉米";
+                Call(form, "Txt_Item_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Assert.Equal("玉米", item.Text);
+                Assert.Equal("001", item.Tag);
+                Assert.Equal("2.5", Text(form, "FloatTxt_Price"));
+
+                var boxes = Modal(() => Handle(form, "Btn_Item_Click"), f =>
+                {
+                    DataGridView grid = (DataGridView)f.Controls.Find("Gv_Data", true)[0];
+                    grid.CurrentCell = grid.Rows[1].Cells[0];
+                    ((Button)f.Controls.Find("Btn_OK", true)[0]).PerformClick();
+                });
+                Assert.Equal(new[] { "选择|" }, boxes);
+                Assert.Equal("小麦", item.Text);
+                Assert.Equal("002", item.Tag);
+                Assert.Equal("2.8", Text(form, "FloatTxt_Price"));
+
+                TextBox send = C<TextBox>(form, "Txt_Send");
+                send.Text = "002";
+                Handle(form, "Txt_Send_Leave");
+                Assert.Equal("中原农场", send.Text);
+                Assert.Equal("002", send.Tag);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void AFirstWeighingIsCompletedByTheSecond()
+        {
+            V_C_Weight form = OpenFixed();
+            try
+            {
+                Plate(form, "京C11111");
+                Handle(form, "Btn_Gross_Click");
+                Assert.Empty(Save(form));
+                DataRow first = Record("京C11111");
+                Assert.Equal(false, first["State"]);
+                Assert.Equal(30000m, first["Gross"]);
+                Assert.Equal("张三", first["G_Oper"]);
+
+                Plate(form, "京C11111");
+                Handle(form, "Btn_Tare_Click");
+                Assert.Empty(Save(form));
+                DataRow done = Record("京C11111");
+                Assert.Equal(first["Code"], done["Code"]);
+                Assert.Equal(true, done["State"]);
+                Assert.Equal(10000m, done["Tare"]);
+                Assert.Equal(20000m, done["Net"]);
+                Assert.Equal(20000m, done["EndNet"]);
+                Assert.Equal(1, C<DataTable>(form, "dt_data").Rows.Count);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void AStoredTareWeighingIsSavedFinishedAndTheNextTruckIsWeighedNormally()
+        {
+            V_C_Weight form = OpenFixed();
+            try
+            {
+                Plate(form, "京A12345");
+                Handle(form, "Btn_Gross_Click");
+                Assert.Empty(Save(form));
+                DataRow stored = Record("京A12345");
+                Assert.Equal(true, stored["State"]);
+                Assert.Equal(5000m, stored["Tare"]);
+                Assert.Equal(25000m, stored["Net"]);
+
+                Plate(form, "京C22222");
+                Handle(form, "Btn_Gross_Click");
+                Assert.Empty(Save(form));
+                DataRow next = Record("京C22222");
+                Assert.Equal(false, next["State"]);
+                Assert.Equal(30000m, next["Gross"]);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void TheOutwardTypeShowsOneWeightAndSavesItFinished()
+        {
+            V_C_Weight form = OpenFixed();
+            try
+            {
+                C<MyComboBox>(form, "Com_Type").SelectedIndex = 2;
+                Assert.Equal("重量", Text(form, "Lab_Gross"));
+                Assert.Equal("取重", Text(form, "Btn_Gross"));
+                Assert.False(C<Label>(form, "Lab_Tare").Visible);
+                Assert.False(C<FloatTextBox>(form, "FloatTxt_Net").Visible);
+                Assert.True(C<FloatTextBox>(form, "Txt_NumBy1").Visible);
+
+                Plate(form, "京C33333");
+                Handle(form, "Btn_Gross_Click");
+                Assert.Equal("30", Text(form, "Txt_NumBy1"));
+                Assert.Empty(Save(form));
+                DataRow row = Record("京C33333");
+                Assert.Equal("对外", row["Type"]);
+                Assert.Equal(true, row["State"]);
+                Assert.Equal(30000m, row["Gross"]);
+                Assert.Equal(30m, row["NumBy1"]);
+
+                C<MyComboBox>(form, "Com_Type").SelectedIndex = 0;
+                Assert.Equal("毛重", Text(form, "Lab_Gross"));
+                Assert.True(C<Label>(form, "Lab_Tare").Visible);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void SaveRefusesNoRightNoPlateNoWeightANetNotPositiveAndAVehicleOffTheDeck()
+        {
+            V_C_Weight form = OpenFixed();
+            try
+            {
+                Model.User.LUser.Code = "003";
+                Plate(form, "京C11111");
+                Handle(form, "Btn_Gross_Click");
+                Assert.Equal(new[] { "称重提示|无此权限" }, Save(form));
+                Model.User.LUser.Code = "001";
+
+                Handle(form, "Btn_Fresh_Click");
+                Handle(form, "Btn_Gross_Click");
+                Assert.Equal(new[] { "信息提示|请输入车号！" }, Save(form));
+
+                Handle(form, "Btn_Fresh_Click");
+                Plate(form, "京C11111");
+                Assert.Equal(new[] { "信息提示|数据不全，请重新输入重量！" }, Save(form));
+
+                Plate(form, "京C11111");
+                Handle(form, "Btn_Gross_Click");
+                Assert.Empty(Save(form));
+                SetConfig("Weight", "Tare", "40000");
+                Plate(form, "京C11111");
+                Handle(form, "Btn_Tare_Click");
+                Assert.Equal(new[] { "系统提示|净重不能为零或负数，请重新称重！" }, Save(form));
+
+                Plate(form, "京C44444");
+                Handle(form, "Btn_Gross_Click");
+                Get<MyComm.MyComm>(form, "mycomm").Infrared1 = true;
+                Assert.Equal(new[] { "红外提示|车辆越位！" }, Save(form));
+                Assert.Equal(1, DAL.DataBase.Query("select * from WeightRecord").Tables[0].Rows.Count);
+                Assert.Equal(false, Record("京C11111")["State"]);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void RefreshClearsTheTrucksFieldsAndKeepsTheRetainedOnes()
+        {
+            V_C_Weight form = OpenFixed();
+            try
+            {
+                Plate(form, "京C11111");
+                C<TextBox>(form, "Txt_Item").Text = "玉米";
+                C<TextBox>(form, "Txt_Send").Text = "中原农场";
+                Handle(form, "Btn_Gross_Click");
+                Handle(form, "Btn_Fresh_Click");
+                Assert.Equal("", Text(form, "Txt_CarCode"));
+                Assert.Equal("", Text(form, "Txt_Item"));
+                Assert.Equal("中原农场", Text(form, "Txt_Send"));
+                Assert.Equal("0", Text(form, "FloatTxt_Gross"));
+                Assert.True(C<Button>(form, "Btn_Tare").Enabled);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void RecordsAreQueriedByDateRangeAndKindAndTheListIsReset()
+        {
+            V_C_Weight form = OpenFixed();
+            try
+            {
+                Plate(form, "京A12345");
+                Handle(form, "Btn_Gross_Click");
+                Save(form);
+                Plate(form, "京C22222");
+                Handle(form, "Btn_Gross_Click");
+                Save(form);
+                Plate(form, "京C33333");
+                Handle(form, "Btn_Gross_Click");
+                Save(form);
+                DAL.DataBase.Execute("update WeightRecord set W_Date = @Date where CarCode = '京C33333'", "@Date", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"));
+                string[] expected = { "京C22222 京A12345", "京A12345", "京C22222" };
+                string[] kinds = { "查询所有记录", "查询已完成的记录", "查询未完成的记录" };
+                for (int kind = 0; kind < 3; kind++)
+                {
+                    C<ComboBox>(form, "cmb_SelectType").SelectedIndex = kind;
+                    Assert.Equal(kinds[kind], Text(form, "cmb_SelectType"));
+                    Handle(form, "button2_Click");
+                    Assert.Equal(expected[kind], string.Join(" ", C<DataTable>(form, "dt_data").Rows.Cast<DataRow>().Select(r => r["CarCode"])));
+                }
+                C<DateTimePicker>(form, "dtp_BeginTime").Value = DateTime.Now.Date.AddDays(-1);
+                C<DateTimePicker>(form, "dtp_EndTime").Value = DateTime.Now.Date.AddDays(-1);
+                Handle(form, "button2_Click");
+                Assert.Equal("京C33333", string.Join(" ", C<DataTable>(form, "dt_data").Rows.Cast<DataRow>().Select(r => r["CarCode"])));
+                Handle(form, "button3_Click");
+                Assert.Equal(3, C<DataTable>(form, "dt_data").Rows.Count);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ARecordDoubleClickedInTheGridIsLoadedForItsSecondWeighingUnlessFinished()
+        {
+            V_C_Weight form = OpenFixed();
+            try
+            {
+                Plate(form, "京A12345");
+                Handle(form, "Btn_Gross_Click");
+                Save(form);
+                Plate(form, "京C22222");
+                Handle(form, "Btn_Gross_Click");
+                Save(form);
+                var boxes = Modal(() => Call(form, "Gv_Weight_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 1)));
+                Assert.Equal(new[] { "友情提示|此为已完成记录，不可进行二次称重" }, boxes);
+                Assert.Equal("", Text(form, "Txt_CarCode"));
+                Assert.Empty(Modal(() => Call(form, "Gv_Weight_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0))));
+                Assert.Equal("京C22222", Text(form, "Txt_CarCode"));
+                Assert.Equal("30000", Text(form, "FloatTxt_Gross"));
+                Assert.False(C<FloatTextBox>(form, "FloatTxt_Gross").Enabled);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ADeductRateGivesTheDeductWeightAndTheFinalNetFollows()
+        {
+            V_C_Weight form = OpenFixed();
+            try
+            {
+                C<FloatTextBox>(form, "FloatTxt_Price").Text = "2";
+                Handle(form, "Btn_Gross_Click");
+                Handle(form, "Btn_Tare_Click");
+                form.Activate();
+                FloatTextBox rate = C<FloatTextBox>(form, "FloatTxt_DeductRate");
+                Assert.True(Wait(() => rate.Focus() && rate.Focused));
+                rate.Text = "1.5";
+                Assert.Equal("300", Text(form, "FloatTxt_DeductWei"));
+                Assert.Equal("19700", Text(form, "FloatTxt_EndNet"));
+                Assert.Equal(39400m, decimal.Parse(Text(form, "FloatTxt_Money")));
+            }
+            finally
+            {
+                form.Close();
+            }
         }
     }
 }
