@@ -83,7 +83,7 @@ namespace WELSATRA.Tests
             File.Copy(Path.Combine(Dir, "DataBase", "CyvelioData.mdb"), Path.Combine(dir, "restored.mdb"));
             Access form = Open();
             Access.Flag = "还原";
-            Get<TextBox>(form, "Txt_load").Text = Dir + "\\Backup\\restored.mdb";
+            Get<TextBox>(form, "Txt_load").Text = Path.Combine(dir, "restored.mdb");
             try
             {
                 Assert.Equal(new[] { "系统提示|帐套还原成功，请重新启动管理软件！" }, Modal(() => Handle(form, "button1_Click_1")));

@@ -190,7 +190,7 @@ namespace WELSATRA.SysInfo
                     }
                     for (int i = FilePath.Length-1; i >= 0; i--)
                     {
-                        if (FilePath.Substring(i, 1) == "\\" && flag1)
+                        if ((FilePath.Substring(i, 1) == "\\" || FilePath.Substring(i, 1) == "/") && flag1)
                         {
                             file1 = FilePath.Substring(0, i+1);
                             flag1 = false;
@@ -261,7 +261,7 @@ namespace WELSATRA.SysInfo
                     }
                     for (int i = FilePath.Length-1; i >= 0; i--)
                     {
-                        if (FilePath.Substring(i, 1) == "\\" && flag3)
+                        if ((FilePath.Substring(i, 1) == "\\" || FilePath.Substring(i, 1) == "/") && flag3)
                         {
                             file2 = FilePath.Substring(0, i+1);
                             flag3 = false;
@@ -287,7 +287,7 @@ namespace WELSATRA.SysInfo
                     //获取文件名
                     for (int i = FilePath.Length-1; i >=0; i--)
                     {
-                        if (FilePath.Substring(i,1) == "\\" && flag1)
+                        if ((FilePath.Substring(i,1) == "\\" || FilePath.Substring(i,1) == "/") && flag1)
                         {
                             file1 = FilePath.Substring(i+1);
                             flag1 = false;
