@@ -74,6 +74,16 @@ namespace WELSATRA.Tests
             return Modal(() => Handle(form, "Btn_Save_Click"));
         }
 
+        /// <summary>
+        /// One weighing: the plate, the weight taken by the button, the save; the boxes it raised.
+        /// </summary>
+        static System.Collections.Generic.List<string> Weigh(V_C_Weight form, string plate, string button = "Btn_Gross_Click")
+        {
+            Plate(form, plate);
+            Handle(form, button);
+            return Save(form);
+        }
+
         static DataRow Record(string plate)
         {
             return DAL.DataBase.Query("select * from V_WeightRecord where CarCode = @CarCode order by Id desc", "@CarCode", plate).Tables[0].Rows[0];
@@ -190,17 +200,13 @@ namespace WELSATRA.Tests
             V_C_Weight form = OpenFixed();
             try
             {
-                Plate(form, "京C11111");
-                Handle(form, "Btn_Gross_Click");
-                Assert.Empty(Save(form));
+                Assert.Empty(Weigh(form, "京C11111"));
                 DataRow first = Record("京C11111");
                 Assert.Equal(false, first["State"]);
                 Assert.Equal(30000m, first["Gross"]);
                 Assert.Equal("张三", first["G_Oper"]);
 
-                Plate(form, "京C11111");
-                Handle(form, "Btn_Tare_Click");
-                Assert.Empty(Save(form));
+                Assert.Empty(Weigh(form, "京C11111", "Btn_Tare_Click"));
                 DataRow done = Record("京C11111");
                 Assert.Equal(first["Code"], done["Code"]);
                 Assert.Equal(true, done["State"]);
@@ -221,17 +227,13 @@ namespace WELSATRA.Tests
             V_C_Weight form = OpenFixed();
             try
             {
-                Plate(form, "京A12345");
-                Handle(form, "Btn_Gross_Click");
-                Assert.Empty(Save(form));
+                Assert.Empty(Weigh(form, "京A12345"));
                 DataRow stored = Record("京A12345");
                 Assert.Equal(true, stored["State"]);
                 Assert.Equal(5000m, stored["Tare"]);
                 Assert.Equal(25000m, stored["Net"]);
 
-                Plate(form, "京C22222");
-                Handle(form, "Btn_Gross_Click");
-                Assert.Empty(Save(form));
+                Assert.Empty(Weigh(form, "京C22222"));
                 DataRow next = Record("京C22222");
                 Assert.Equal(false, next["State"]);
                 Assert.Equal(30000m, next["Gross"]);
@@ -295,9 +297,7 @@ namespace WELSATRA.Tests
                 Plate(form, "京C11111");
                 Assert.Equal(new[] { "信息提示|数据不全，请重新输入重量！" }, Save(form));
 
-                Plate(form, "京C11111");
-                Handle(form, "Btn_Gross_Click");
-                Assert.Empty(Save(form));
+                Assert.Empty(Weigh(form, "京C11111"));
                 SetConfig("Weight", "Tare", "40000");
                 Plate(form, "京C11111");
                 Handle(form, "Btn_Tare_Click");
@@ -345,15 +345,9 @@ namespace WELSATRA.Tests
             V_C_Weight form = OpenFixed();
             try
             {
-                Plate(form, "京A12345");
-                Handle(form, "Btn_Gross_Click");
-                Save(form);
-                Plate(form, "京C22222");
-                Handle(form, "Btn_Gross_Click");
-                Save(form);
-                Plate(form, "京C33333");
-                Handle(form, "Btn_Gross_Click");
-                Save(form);
+                Weigh(form, "京A12345");
+                Weigh(form, "京C22222");
+                Weigh(form, "京C33333");
                 DAL.DataBase.Execute("update WeightRecord set W_Date = @Date where CarCode = '京C33333'", "@Date", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"));
                 string[] expected = { "京C22222 京A12345", "京A12345", "京C22222" };
                 string[] kinds = { "查询所有记录", "查询已完成的记录", "查询未完成的记录" };
@@ -383,12 +377,8 @@ namespace WELSATRA.Tests
             V_C_Weight form = OpenFixed();
             try
             {
-                Plate(form, "京A12345");
-                Handle(form, "Btn_Gross_Click");
-                Save(form);
-                Plate(form, "京C22222");
-                Handle(form, "Btn_Gross_Click");
-                Save(form);
+                Weigh(form, "京A12345");
+                Weigh(form, "京C22222");
                 var boxes = Modal(() => Call(form, "Gv_Weight_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 1)));
                 Assert.Equal(new[] { "友情提示|此为已完成记录，不可进行二次称重" }, boxes);
                 Assert.Equal("", Text(form, "Txt_CarCode"));
