@@ -24,15 +24,18 @@ namespace WELSATRA.Tests
         const string Card = "0012345678";
         const string Plate = "京C22222";
 
-        static System.Windows.Forms.Control Box(V_C_Weight form, string name)
+        static DataSet Bill()
         {
-            return Get<System.Windows.Forms.Control>(form, name);
+            DataSet ds = new DataSet();
+            ds.Tables.Add("Bill");
+            return ds;
         }
 
-        static Comm Scale(V_C_Weight form)
-        {
-            return Get<Comm>(form, "mycomm");
-        }
+        static System.Windows.Forms.Control Box(V_C_Weight form, string name) => Get<System.Windows.Forms.Control>(form, name);
+
+        static Comm Scale(V_C_Weight form) => Get<Comm>(form, "mycomm");
+
+        static int Count(string sql) => Convert.ToInt32(DataBase.Scalar(sql));
 
         /// <summary>
         /// Puts the weight on the scale and pumps until the screen reads it steady.
@@ -43,13 +46,8 @@ namespace WELSATRA.Tests
             Assert.True(Wait(() => Scale(form).Value == weight && Scale(form).Steady));
         }
 
-        static int Count(string sql)
-        {
-            return Convert.ToInt32(DataBase.Scalar(sql));
-        }
-
         /// <summary>
-        /// Runs the action with standard output (the printer of the FastReport stand-in) captured.
+        /// Runs the action with standard output (the FastReport stand-in's printer) captured.
         /// </summary>
         static string Printed(Action action, out List<string> boxes, Action<Form> answer = null)
         {
@@ -68,7 +66,7 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
-        public void ASteadyLoadIsReadLoggedAndLowersTheBarrierOfWorkModeTwo()
+        public void ASteadyLoadIsReadLoggedAndLowersTheBarrierOfWorkModeTwoForEachTruck()
         {
             Reset();
             SetConfig("RoadSluice", "RoadSluice1", "1");
@@ -84,6 +82,16 @@ namespace WELSATRA.Tests
                 Assert.True(comm.RoadSluice2);
                 Assert.True(Count("select count(*) from WeightLog where Value = 23450") > 0);
                 Assert.Equal(0, Count("select count(*) from WeightLog where Value <= 500"));
+
+                // After a save the barrier is raised; the next truck on an emptied deck is read and lowered again.
+                Box(form, "Txt_CarCode").Text = Plate;
+                Handle(form, "Btn_Gross_Click");
+                Assert.Empty(Modal(() => Handle(form, "Btn_Save_Click")));
+                Assert.True(comm.RoadSluice1);
+                Load(form, "0");
+                Load(form, "24000");
+                Assert.True(Wait(() => !comm.RoadSluice1));
+                Assert.True(Count("select count(*) from WeightLog where Value = 24000") > 0);
             }
             finally
             {
@@ -287,15 +295,8 @@ namespace WELSATRA.Tests
             }
         }
 
-        static DataSet Bill()
-        {
-            DataSet ds = new DataSet();
-            ds.Tables.Add("Bill");
-            return ds;
-        }
-
         [Fact]
-        public void AddReportSavesTheLoadedReportAndLoadsItBack()
+        public void AddReportSavesTheLoadedReportAndLoadsItBackButATemplateWithoutTheDataSourceFails()
         {
             string ticket = Path.Combine(Dir, "Bill", "Ticket.fr3");
             string file = Path.Combine(Path.GetTempPath(), "DeviceTests-" + Guid.NewGuid() + ".fr3");
@@ -308,20 +309,7 @@ namespace WELSATRA.Tests
                     Assert.True(report.AddReport(Bill(), file));
                 }));
                 Assert.Equal(File.ReadAllText(ticket), File.ReadAllText(file));
-            }
-            finally
-            {
-                File.Delete(file);
-            }
-        }
-
-        [Fact]
-        public void ATemplateWithoutTheDataSourceFailsToLoad()
-        {
-            string file = Path.Combine(Path.GetTempPath(), "DeviceTests-" + Guid.NewGuid() + ".fr3");
-            File.WriteAllText(file, "<Report><Dictionary /><ReportPage><TextObject Text=\"[Bill.Code]\"/></ReportPage></Report>");
-            try
-            {
+                File.WriteAllText(file, "<Report><Dictionary /><ReportPage><TextObject Text=\"[Bill.Code]\"/></ReportPage></Report>");
                 bool loaded = true;
                 List<string> boxes = Modal(() => loaded = new FReport().LoadReport(Bill(), file));
                 Assert.False(loaded);

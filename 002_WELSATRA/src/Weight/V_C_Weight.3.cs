@@ -702,11 +702,13 @@ namespace WELSATRA.Weight
                     // Each reading above DetectStart is logged with a timestamp, but only while
                     // WeightLog is false.
                     WeightBLL.WeightLog(Values, Value,DateTime.Now.ToString());
-                    if (Value < float.Parse(DetectStart))
-                    {
-                        RoadSluice = true; RoadSluice1 = false;
-                    }
                 }
+            }
+            // A reading below DetectStart is an empty deck: the barriers and the log are readied
+            // for the next truck.
+            if (Value < float.Parse(DetectStart))
+            {
+                RoadSluice = true; RoadSluice1 = false; WeightLog = false;
             }
         }
 
