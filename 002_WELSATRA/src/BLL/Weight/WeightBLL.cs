@@ -166,25 +166,10 @@ namespace WELSATRA.BLL.Weight
                 + NameOf("Carry", "c.Carry") + " as Carry, "
                 + NameOf("Model", "c.Model") + " as Model, "
                 + NameOf("Driver", "c.Driver") + " as Driver, "
-                + "c.Spare, c.TxtBy2, c.NumBy1, c.NumBy2, c.Tare from CardInfo c where c.Card = @Card";
+                + "c.Spare, c.TxtBy2, c.NumBy1, c.NumBy2, c.Tare, '' as Code, 0 as Price, 0 as Gross from CardInfo c where c.Card = @Card";
             DataSet ds = DataBase.Query(sql, "@Card", card ?? "");
             if (ds.Tables[0].Rows.Count < 1) return false;
-            DataRow dr = ds.Tables[0].Rows[0];
-            model.Txt.CarCode = Str(dr, "CarCode");
-            model.Txt.Type = Str(dr, "Type");
-            model.Txt.Item = Str(dr, "Item");
-            model.Txt.Specs = Str(dr, "Specs");
-            model.Txt.Place = Str(dr, "Place");
-            model.Txt.Send = Str(dr, "Send");
-            model.Txt.Accept = Str(dr, "Accept");
-            model.Txt.Carry = Str(dr, "Carry");
-            model.Txt.Model = Str(dr, "Model");
-            model.Txt.Driver = Str(dr, "Driver");
-            model.Txt.Spare = Str(dr, "Spare");
-            model.Txt.TxtBy2 = Str(dr, "TxtBy2");
-            model.Float.NumBy1 = Dec(dr, "NumBy1");
-            model.Float.NumBy2 = Dec(dr, "NumBy2");
-            model.Float.Tare = Dec(dr, "Tare");
+            FillRecord(ds.Tables[0].Rows[0], model);
             return true;
         }
         #endregion
