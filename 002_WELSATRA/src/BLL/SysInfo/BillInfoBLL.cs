@@ -19,12 +19,7 @@ namespace WELSATRA.BLL.SysInfo
             DataTable dt = ds.Tables[0];
             dt.TableName = table;
             foreach (string name in new string[] { "Unit", "NetUpper", "EndNetUpper", "MoneyUpper", "Title" })
-            {
-                DataColumn dc = dt.Columns.Add(name, typeof(string));
-                dc.DefaultValue = "";
-                foreach (DataRow dr in dt.Rows)
-                    dr[dc] = "";
-            }
+                dt.Columns.Add(name, typeof(string));
             return ds;
         }
 
