@@ -20,11 +20,6 @@ namespace WELSATRA.Tests
     {
         static string Today { get { return DateTime.Now.ToString("yyyyMMdd"); } }
 
-        static T C<T>(V_C_Weight form, string name)
-        {
-            return Get<T>(form, name);
-        }
-
         static string Text(V_C_Weight form, string name)
         {
             return Get<System.Windows.Forms.Control>(form, name).Text;
@@ -45,13 +40,13 @@ namespace WELSATRA.Tests
             {
                 Assert.Equal("华北粮油储运有限公司", Text(form, "Lab_Company"));
                 Assert.Equal(Today + "0002", Text(form, "Lab_Code"));
-                Assert.Equal(new[] { "采购", "销售", "对外" }, C<MyComboBox>(form, "Com_Type").Items.Cast<object>().Select(i => i.ToString()));
+                Assert.Equal(new[] { "采购", "销售", "对外" }, Get<MyComboBox>(form, "Com_Type").Items.Cast<object>().Select(i => i.ToString()));
                 Assert.Equal("毛重", Text(form, "Lab_Gross"));
-                DataRowCollection rows = C<DataTable>(form, "dt_data").Rows;
+                DataRowCollection rows = Get<DataTable>(form, "dt_data").Rows;
                 Assert.Equal(1, rows.Count);
                 Assert.Equal("京C11111", rows[0]["CarCode"]);
                 Assert.Equal("采购", rows[0]["Type"]);
-                Assert.Equal("车号", C<DataGridViewColumn>(form, "Col_CarCode").HeaderText);
+                Assert.Equal("车号", Get<DataGridViewColumn>(form, "Col_CarCode").HeaderText);
             }
             finally
             {
@@ -65,7 +60,7 @@ namespace WELSATRA.Tests
         /// </summary>
         static void Plate(V_C_Weight form, string plate)
         {
-            C<TextBox>(form, "Txt_CarCode").Text = plate;
+            Get<TextBox>(form, "Txt_CarCode").Text = plate;
             Handle(form, "Txt_CarCode_Leave");
         }
 
@@ -102,14 +97,14 @@ namespace WELSATRA.Tests
             V_C_Weight form = OpenFixed();
             try
             {
-                C<FloatTextBox>(form, "FloatTxt_Price").Text = "2.5";
+                Get<FloatTextBox>(form, "FloatTxt_Price").Text = "2.5";
                 Handle(form, "Btn_Tare_Click");
                 Assert.Equal("10000", Text(form, "FloatTxt_Tare"));
-                Assert.False(C<Button>(form, "Btn_Gross").Enabled);
+                Assert.False(Get<Button>(form, "Btn_Gross").Enabled);
                 Assert.Equal("0", Text(form, "FloatTxt_Net"));
                 Handle(form, "Btn_Gross_Click");
                 Assert.Equal("30000", Text(form, "FloatTxt_Gross"));
-                Assert.False(C<Button>(form, "Btn_Tare").Enabled);
+                Assert.False(Get<Button>(form, "Btn_Tare").Enabled);
                 Assert.Equal("20000", Text(form, "FloatTxt_Net"));
                 Assert.Equal("20000", Text(form, "FloatTxt_EndNet"));
                 Assert.Equal(50000m, decimal.Parse(Text(form, "FloatTxt_Money")));
@@ -133,13 +128,13 @@ namespace WELSATRA.Tests
                 Plate(form, "京C11111");
                 Assert.Equal(code, Text(form, "Lab_Code"));
                 Assert.Equal("30000", Text(form, "FloatTxt_Gross"));
-                Assert.False(C<FloatTextBox>(form, "FloatTxt_Gross").Enabled);
-                Assert.Equal("采购", C<MyComboBox>(form, "Com_Type").SelectedText);
+                Assert.False(Get<FloatTextBox>(form, "FloatTxt_Gross").Enabled);
+                Assert.Equal("采购", Get<MyComboBox>(form, "Com_Type").SelectedText);
 
                 Handle(form, "Btn_Fresh_Click");
                 Plate(form, "京A12345");
                 Assert.Equal("5000", Text(form, "FloatTxt_Tare"));
-                Assert.False(C<FloatTextBox>(form, "FloatTxt_Tare").Enabled);
+                Assert.False(Get<FloatTextBox>(form, "FloatTxt_Tare").Enabled);
                 Assert.Equal("王师傅", Text(form, "Txt_Driver"));
 
                 var boxes = Modal(() => Handle(form, "Btn_CarCode_Click"), f =>
@@ -164,7 +159,7 @@ namespace WELSATRA.Tests
             V_C_Weight form = OpenWeight();
             try
             {
-                TextBox item = C<TextBox>(form, "Txt_Item");
+                TextBox item = Get<TextBox>(form, "Txt_Item");
                 item.Text = "玉米";
                 Call(form, "Txt_Item_KeyDown", null, new KeyEventArgs(Keys.Enter));
                 Assert.Equal("玉米", item.Text);
@@ -182,7 +177,7 @@ namespace WELSATRA.Tests
                 Assert.Equal("002", item.Tag);
                 Assert.Equal("2.8", Text(form, "FloatTxt_Price"));
 
-                TextBox send = C<TextBox>(form, "Txt_Send");
+                TextBox send = Get<TextBox>(form, "Txt_Send");
                 send.Text = "002";
                 Handle(form, "Txt_Send_Leave");
                 Assert.Equal("中原农场", send.Text);
@@ -213,7 +208,7 @@ namespace WELSATRA.Tests
                 Assert.Equal(10000m, done["Tare"]);
                 Assert.Equal(20000m, done["Net"]);
                 Assert.Equal(20000m, done["EndNet"]);
-                Assert.Equal(1, C<DataTable>(form, "dt_data").Rows.Count);
+                Assert.Equal(1, Get<DataTable>(form, "dt_data").Rows.Count);
             }
             finally
             {
@@ -250,12 +245,12 @@ namespace WELSATRA.Tests
             V_C_Weight form = OpenFixed();
             try
             {
-                C<MyComboBox>(form, "Com_Type").SelectedIndex = 2;
+                Get<MyComboBox>(form, "Com_Type").SelectedIndex = 2;
                 Assert.Equal("重量", Text(form, "Lab_Gross"));
                 Assert.Equal("取重", Text(form, "Btn_Gross"));
-                Assert.False(C<Label>(form, "Lab_Tare").Visible);
-                Assert.False(C<FloatTextBox>(form, "FloatTxt_Net").Visible);
-                Assert.True(C<FloatTextBox>(form, "Txt_NumBy1").Visible);
+                Assert.False(Get<Label>(form, "Lab_Tare").Visible);
+                Assert.False(Get<FloatTextBox>(form, "FloatTxt_Net").Visible);
+                Assert.True(Get<FloatTextBox>(form, "Txt_NumBy1").Visible);
 
                 Plate(form, "京C33333");
                 Handle(form, "Btn_Gross_Click");
@@ -267,9 +262,9 @@ namespace WELSATRA.Tests
                 Assert.Equal(30000m, row["Gross"]);
                 Assert.Equal(30m, row["NumBy1"]);
 
-                C<MyComboBox>(form, "Com_Type").SelectedIndex = 0;
+                Get<MyComboBox>(form, "Com_Type").SelectedIndex = 0;
                 Assert.Equal("毛重", Text(form, "Lab_Gross"));
-                Assert.True(C<Label>(form, "Lab_Tare").Visible);
+                Assert.True(Get<Label>(form, "Lab_Tare").Visible);
             }
             finally
             {
@@ -323,15 +318,15 @@ namespace WELSATRA.Tests
             try
             {
                 Plate(form, "京C11111");
-                C<TextBox>(form, "Txt_Item").Text = "玉米";
-                C<TextBox>(form, "Txt_Send").Text = "中原农场";
+                Get<TextBox>(form, "Txt_Item").Text = "玉米";
+                Get<TextBox>(form, "Txt_Send").Text = "中原农场";
                 Handle(form, "Btn_Gross_Click");
                 Handle(form, "Btn_Fresh_Click");
                 Assert.Equal("", Text(form, "Txt_CarCode"));
                 Assert.Equal("", Text(form, "Txt_Item"));
                 Assert.Equal("中原农场", Text(form, "Txt_Send"));
                 Assert.Equal("0", Text(form, "FloatTxt_Gross"));
-                Assert.True(C<Button>(form, "Btn_Tare").Enabled);
+                Assert.True(Get<Button>(form, "Btn_Tare").Enabled);
             }
             finally
             {
@@ -353,17 +348,17 @@ namespace WELSATRA.Tests
                 string[] kinds = { "查询所有记录", "查询已完成的记录", "查询未完成的记录" };
                 for (int kind = 0; kind < 3; kind++)
                 {
-                    C<ComboBox>(form, "cmb_SelectType").SelectedIndex = kind;
+                    Get<ComboBox>(form, "cmb_SelectType").SelectedIndex = kind;
                     Assert.Equal(kinds[kind], Text(form, "cmb_SelectType"));
                     Handle(form, "button2_Click");
-                    Assert.Equal(expected[kind], string.Join(" ", C<DataTable>(form, "dt_data").Rows.Cast<DataRow>().Select(r => r["CarCode"])));
+                    Assert.Equal(expected[kind], string.Join(" ", Get<DataTable>(form, "dt_data").Rows.Cast<DataRow>().Select(r => r["CarCode"])));
                 }
-                C<DateTimePicker>(form, "dtp_BeginTime").Value = DateTime.Now.Date.AddDays(-1);
-                C<DateTimePicker>(form, "dtp_EndTime").Value = DateTime.Now.Date.AddDays(-1);
+                Get<DateTimePicker>(form, "dtp_BeginTime").Value = DateTime.Now.Date.AddDays(-1);
+                Get<DateTimePicker>(form, "dtp_EndTime").Value = DateTime.Now.Date.AddDays(-1);
                 Handle(form, "button2_Click");
-                Assert.Equal("京C33333", string.Join(" ", C<DataTable>(form, "dt_data").Rows.Cast<DataRow>().Select(r => r["CarCode"])));
+                Assert.Equal("京C33333", string.Join(" ", Get<DataTable>(form, "dt_data").Rows.Cast<DataRow>().Select(r => r["CarCode"])));
                 Handle(form, "button3_Click");
-                Assert.Equal(3, C<DataTable>(form, "dt_data").Rows.Count);
+                Assert.Equal(3, Get<DataTable>(form, "dt_data").Rows.Count);
             }
             finally
             {
@@ -385,7 +380,7 @@ namespace WELSATRA.Tests
                 Assert.Empty(Modal(() => Call(form, "Gv_Weight_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0))));
                 Assert.Equal("京C22222", Text(form, "Txt_CarCode"));
                 Assert.Equal("30000", Text(form, "FloatTxt_Gross"));
-                Assert.False(C<FloatTextBox>(form, "FloatTxt_Gross").Enabled);
+                Assert.False(Get<FloatTextBox>(form, "FloatTxt_Gross").Enabled);
             }
             finally
             {
@@ -399,11 +394,11 @@ namespace WELSATRA.Tests
             V_C_Weight form = OpenFixed();
             try
             {
-                C<FloatTextBox>(form, "FloatTxt_Price").Text = "2";
+                Get<FloatTextBox>(form, "FloatTxt_Price").Text = "2";
                 Handle(form, "Btn_Gross_Click");
                 Handle(form, "Btn_Tare_Click");
                 form.Activate();
-                FloatTextBox rate = C<FloatTextBox>(form, "FloatTxt_DeductRate");
+                FloatTextBox rate = Get<FloatTextBox>(form, "FloatTxt_DeductRate");
                 Assert.True(Wait(() => rate.Focus() && rate.Focused));
                 rate.Text = "1.5";
                 Assert.Equal("300", Text(form, "FloatTxt_DeductWei"));
