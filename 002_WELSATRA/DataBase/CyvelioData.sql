@@ -148,7 +148,7 @@ CREATE TABLE WeightLog (
     Time text NOT NULL DEFAULT ''
 );
 
--- 称重记录视图：编码换成名称（找不到名称时保留编码）
+-- 称重记录视图：编码换成名称（找不到名称时：货名等为空，类型与操作员保留编码）
 CREATE VIEW V_WeightRecord AS
 SELECT
     w.Id AS Id,
@@ -156,14 +156,14 @@ SELECT
     w.Card AS Card,
     w.CarCode AS CarCode,
     COALESCE((SELECT t.Name FROM WeightType t WHERE t.Code = w.Type), w.Type) AS Type,
-    COALESCE((SELECT b.Name FROM BaseData b WHERE b.Flag = 'Item' AND b.Code = w.Item), w.Item) AS Item,
-    COALESCE((SELECT b.Name FROM BaseData b WHERE b.Flag = 'Specs' AND b.Code = w.Specs), w.Specs) AS Specs,
-    COALESCE((SELECT b.Name FROM BaseData b WHERE b.Flag = 'Place' AND b.Code = w.Place), w.Place) AS Place,
-    COALESCE((SELECT b.Name FROM BaseData b WHERE b.Flag = 'Send' AND b.Code = w.Send), w.Send) AS Send,
-    COALESCE((SELECT b.Name FROM BaseData b WHERE b.Flag = 'Accept' AND b.Code = w.Accept), w.Accept) AS Accept,
-    COALESCE((SELECT b.Name FROM BaseData b WHERE b.Flag = 'Carry' AND b.Code = w.Carry), w.Carry) AS Carry,
-    COALESCE((SELECT b.Name FROM BaseData b WHERE b.Flag = 'Model' AND b.Code = w.Model), w.Model) AS Model,
-    COALESCE((SELECT b.Name FROM BaseData b WHERE b.Flag = 'Driver' AND b.Code = w.Driver), w.Driver) AS Driver,
+    COALESCE((SELECT b.Name FROM BaseData b WHERE b.Flag = 'Item' AND b.Code = w.Item), '') AS Item,
+    COALESCE((SELECT b.Name FROM BaseData b WHERE b.Flag = 'Specs' AND b.Code = w.Specs), '') AS Specs,
+    COALESCE((SELECT b.Name FROM BaseData b WHERE b.Flag = 'Place' AND b.Code = w.Place), '') AS Place,
+    COALESCE((SELECT b.Name FROM BaseData b WHERE b.Flag = 'Send' AND b.Code = w.Send), '') AS Send,
+    COALESCE((SELECT b.Name FROM BaseData b WHERE b.Flag = 'Accept' AND b.Code = w.Accept), '') AS Accept,
+    COALESCE((SELECT b.Name FROM BaseData b WHERE b.Flag = 'Carry' AND b.Code = w.Carry), '') AS Carry,
+    COALESCE((SELECT b.Name FROM BaseData b WHERE b.Flag = 'Model' AND b.Code = w.Model), '') AS Model,
+    COALESCE((SELECT b.Name FROM BaseData b WHERE b.Flag = 'Driver' AND b.Code = w.Driver), '') AS Driver,
     w.Spare AS Spare,
     w.TxtBy2 AS TxtBy2,
     w.NumBy1 AS NumBy1,

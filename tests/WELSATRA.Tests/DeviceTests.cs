@@ -233,6 +233,7 @@ namespace WELSATRA.Tests
                 Assert.Empty(Modal(() => Handle(form, "Btn_Save_Click")));
                 Box(form, "Txt_CarCode").Text = Plate;
                 Handle(form, "Txt_CarCode_Leave");
+                Assert.Equal("", Box(form, "Txt_Specs").Text);
                 Handle(form, "Btn_Tare_Click");
                 Box(form, "FloatTxt_Price").Text = "2.5";
                 string shown = "";
@@ -248,6 +249,8 @@ namespace WELSATRA.Tests
                 Assert.StartsWith(title, page);
                 Assert.Contains("净重大写：贰万kg", page);
                 Assert.Contains("大写：伍万元整", page);
+                Assert.Contains("货物：    规格：    产地：", page);
+                Assert.Equal("", Get<DataTable>(form, "dt_data").Rows[0]["Specs"]);
             }
             finally
             {

@@ -339,11 +339,11 @@ namespace WELSATRA.BLL.Weight
 
         #region 内部方法
         /// <summary>
-        /// 基础资料名称表达式（找不到时为编码本身）
+        /// 基础资料名称表达式（找不到时为空）
         /// </summary>
         private static string NameOf(string flag, string column)
         {
-            return "coalesce((select b.Name from BaseData b where b.Flag = '" + flag + "' and b.Code = " + column + "), " + column + ")";
+            return "coalesce((select b.Name from BaseData b where b.Flag = '" + flag + "' and b.Code = " + column + "), '')";
         }
 
         private static string Str(DataRow dr, string column)
