@@ -68,8 +68,11 @@ namespace WELSATRA.Tests
             Folder("Backup");
             Access form = Open();
             Access.Flag = "备份";
-            Get<TextBox>(form, "Txt_load").Text = Dir + "\\DataBase\\copy.mdb";
-            Assert.Equal(new[] { "系统提示|不能在源文件备份，请重新选择路径！" }, Modal(() => Handle(form, "button1_Click_1")));
+            foreach (string beside in new[] { Dir + "\\DataBase\\copy.mdb", Path.Combine(Dir, "DataBase", "copy.mdb") })
+            {
+                Get<TextBox>(form, "Txt_load").Text = beside;
+                Assert.Equal(new[] { "系统提示|不能在源文件备份，请重新选择路径！" }, Modal(() => Handle(form, "button1_Click_1")));
+            }
             Assert.False(File.Exists(Path.Combine(Dir, "DataBase", "copy.mdb")));
             Get<TextBox>(form, "Txt_load").Text = Dir + "\\Backup\\copy.mdb";
             Assert.Equal(new[] { "系统提示|帐套备份成功，请重新启动管理软件！" }, Modal(() => Handle(form, "button1_Click_1")));

@@ -198,8 +198,8 @@ namespace WELSATRA.SysInfo
                         }
                     }
                     // A backup in the same folder as the live database is refused. The comparison
-                    // is an exact, case-sensitive string match of the two folder parts.
-                    if (path1 == file1)
+                    // is a case-sensitive string match of the two folder parts, '\' and '/' alike.
+                    if (path1.Replace('\\', '/') == file1.Replace('\\', '/'))
                     {
                         MessageBox.Show("不能在源文件备份，请重新选择路径！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
@@ -270,7 +270,7 @@ namespace WELSATRA.SysInfo
                     }
                     // Restoring from a file that is already in the live database's folder is
                     // refused.
-                    if (path2 == file2)
+                    if (path2.Replace('\\', '/') == file2.Replace('\\', '/'))
                     {
                         MessageBox.Show("不能在源文件还原，请重新选择路径！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
