@@ -89,8 +89,12 @@ namespace Encrypt
 
 
 	        //REM 4. Read the decrypted bytes from the decrypting stream
-           finalbytes = new byte[1000000];
-            cs.Read(finalbytes, 0, 1000000);
+           MemoryStream plain = new MemoryStream();
+            cs.CopyTo(plain);
+            cs.Close();
+            ms.Close();
+            s.Clear();
+            finalbytes = plain.ToArray();
 
                 string a = System.Text.Encoding.UTF8.GetString(finalbytes);
             return a;

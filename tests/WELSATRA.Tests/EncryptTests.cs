@@ -15,7 +15,10 @@ namespace WELSATRA.Tests
             byte[] cipher = DSSEC.StartDemo("过磅单 No.42", Key);
             Assert.Equal(0, cipher.Length % 16);
             Assert.NotEqual(Encoding.UTF8.GetBytes("过磅单 No.42"), cipher);
-            Assert.Equal("过磅单 No.42", DSSEC.Jiemi(cipher, Key).TrimEnd('\0'));
+            // 15 bytes of text: the one NUL of the zero padding comes back, no more.
+            Assert.Equal("过磅单 No.42\0", DSSEC.Jiemi(cipher, Key));
+            string longText = new string('磅', 400000);
+            Assert.Equal(longText, DSSEC.Jiemi(DSSEC.StartDemo(longText, Key), Key));
         }
 
         [Fact]
