@@ -39,6 +39,18 @@ namespace WELSATRA.Tests
             Handle(form, "toolStripButton1_Click");
             Get<TextBox>(form, "FileName").Text = "second";
             Get<TextBox>(form, "Txt_load").Text = dir;
+            // A copy that fails leaves the current account set registered.
+            string template = Path.Combine(Dir, "DataBase", "CyvelioData.mdb");
+            File.Move(template, template + ".away");
+            try
+            {
+                Assert.ThrowsAny<System.Exception>(() => Modal(() => Handle(form, "button1_Click_1"), f => f.DialogResult = DialogResult.Yes));
+            }
+            finally
+            {
+                File.Move(template + ".away", template);
+            }
+            Assert.Equal("\\DataBase\\WELSATRA.mdb", Live);
             var boxes = Modal(() => Handle(form, "button1_Click_1"), f => f.DialogResult = DialogResult.Yes);
             Assert.Equal(new[] { "系统提示|是否将新建帐套注册为当前帐套！", "系统提示|帐套新建成功，请重新启动管理软件！" }, boxes);
             Assert.Equal(File.ReadAllBytes(Path.Combine(Dir, "DataBase", "CyvelioData.mdb")), File.ReadAllBytes(Path.Combine(dir, "second.mdb")));

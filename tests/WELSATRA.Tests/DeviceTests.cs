@@ -269,7 +269,17 @@ namespace WELSATRA.Tests
             model.Float.Gross = 30000;
             WeightBLL.Save_Data("InsertSaverM", false, model);
             List<string> boxes;
-            Assert.StartsWith("采购过磅单(补打)" + Environment.NewLine, Printed(() => new FReport().PrintBill("T0001", 1), out boxes));
+            // The template is found beside the program from any current folder.
+            string folder = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(Path.GetTempPath());
+            try
+            {
+                Assert.StartsWith("采购过磅单(补打)" + Environment.NewLine, Printed(() => new FReport().PrintBill("T0001", 1), out boxes));
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(folder);
+            }
             SetConfig("Bill", "PrintMend", "重打");
             Assert.StartsWith("采购过磅单(重打)" + Environment.NewLine, Printed(() => new FReport().PrintBill("T0001", 1), out boxes));
             DataBase.Execute("delete from BillParam where Type = '采购'");

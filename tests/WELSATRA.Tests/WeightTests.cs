@@ -182,6 +182,24 @@ namespace WELSATRA.Tests
                 Handle(form, "Txt_Send_Leave");
                 Assert.Equal("中原农场", send.Text);
                 Assert.Equal("002", send.Tag);
+
+                // Leaving a box whose text names nothing opens the picker on that text; an empty box does not.
+                item.Text = "玉";
+                boxes = Modal(() => Handle(form, "Txt_Item_Leave"), f =>
+                {
+                    DataGridView grid = (DataGridView)f.Controls.Find("Gv_Data", true)[0];
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    ((Button)f.Controls.Find("Btn_OK", true)[0]).PerformClick();
+                });
+                Assert.Equal(new[] { "选择|" }, boxes);
+                Assert.Equal("玉米", item.Text);
+                Assert.Equal("001", item.Tag);
+                foreach (string kind in new[] { "Specs", "Place", "Send", "Accept", "Carry", "Model", "Driver" })
+                {
+                    Get<TextBox>(form, "Txt_" + kind).Text = "无此名称";
+                    Assert.Equal(new[] { "选择|" }, Modal(() => Handle(form, "Txt_" + kind + "_Leave")));
+                }
+                Assert.Empty(Modal(() => Handle(form, "Txt_Driver_Leave")));
             }
             finally
             {

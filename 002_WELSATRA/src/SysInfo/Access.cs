@@ -126,11 +126,11 @@ namespace WELSATRA.SysInfo
                     { 
                         if (MessageBox.Show("是否将新建帐套注册为当前帐套！", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
-                            // The configuration is written before the copy. If the copy throws,
-                            // the key already points at a file that does not exist.
-                            inout.IniWriteValue("systemconfig", "database", FilePath);
                             // A new account set is always a copy of the bundled template database.
                             File.Copy(Application.StartupPath + "\\DataBase\\CyvelioData.mdb", FilePath, false);
+                            // The configuration is written after the copy, so a copy that throws
+                            // leaves the key on the current account set.
+                            inout.IniWriteValue("systemconfig", "database", FilePath);
                             Way1 = FilePath;
                         }
                         else

@@ -630,6 +630,7 @@ namespace WELSATRA.Weight
                     D_Operate Dlg = new D_Operate();
                     Dlg.flag = "Item";
                     Dlg.Sflag = Txt_Item.Text;
+                    Dlg.ShowDialog();
                     Txt_Item.Text = Dlg.Sname;
                     Txt_Item.Tag = Dlg.SCode;
                     FloatTxt_Price.Text = Dlg.SRank;
@@ -692,6 +693,7 @@ namespace WELSATRA.Weight
                     D_Operate Dlg = new D_Operate();
                     Dlg.flag = "Specs";
                     Dlg.Sflag = Txt_Specs.Text;
+                    Dlg.ShowDialog();
                     Txt_Specs.Text = Dlg.Sname;
                     Txt_Specs.Tag = Dlg.SCode;
                 }
@@ -753,6 +755,7 @@ namespace WELSATRA.Weight
                     D_Operate Dlg = new D_Operate();
                     Dlg.flag = "Place";
                     Dlg.Sflag = Txt_Place.Text;
+                    Dlg.ShowDialog();
                     Txt_Place.Text = Dlg.Sname;
                     Txt_Place.Tag = Dlg.SCode;
                 }
@@ -814,6 +817,7 @@ namespace WELSATRA.Weight
                     D_Operate Dlg = new D_Operate();
                     Dlg.flag = "Send";
                     Dlg.Sflag = Txt_Send.Text;
+                    Dlg.ShowDialog();
                     Txt_Send.Text = Dlg.Sname;//客户姓名
                     Txt_Send.Tag = Dlg.SCode;
                 }

@@ -50,6 +50,7 @@ namespace WELSATRA.Weight
                     D_Operate D = new D_Operate();
                     D.flag = "Accept";
                     D.Sflag = Txt_Accept.Text;
+                    D.ShowDialog();
 
                     Txt_Accept.Text = D.Sname;
                     Txt_Accept.Tag = D.SCode;
@@ -116,6 +117,7 @@ namespace WELSATRA.Weight
                     D_Operate D = new D_Operate();
                     D.flag = "Carry";
                     D.Sflag = Txt_Carry.Text;
+                    D.ShowDialog();
 
                     Txt_Carry.Text = D.Sname;
                     Txt_Carry.Tag = D.SCode;
@@ -180,6 +182,7 @@ namespace WELSATRA.Weight
                     D_Operate D = new D_Operate();
                     D.flag = "Model";
                     D.Sflag = Txt_Model.Text;
+                    D.ShowDialog();
 
                     Txt_Model.Text = D.Sname;
                     Txt_Model.Tag = D.SCode;
@@ -238,13 +241,17 @@ namespace WELSATRA.Weight
             }
             else
             {
-                D_Operate D = new D_Operate();
-                D.flag = "Driver";
-                D.Sflag = Txt_Driver.Text;
+                if (Txt_Driver.Text != "")
+                {
+                    D_Operate D = new D_Operate();
+                    D.flag = "Driver";
+                    D.Sflag = Txt_Driver.Text;
+                    D.ShowDialog();
 
-                Txt_Driver.Text = D.Sname;
+                    Txt_Driver.Text = D.Sname;
 
-                Txt_Driver.Tag = D.SCode;
+                    Txt_Driver.Tag = D.SCode;
+                }
             }
         }
 

@@ -279,9 +279,9 @@ namespace WELSATRA.Print.FReport
             _BillName = drParam["BillName"].ToString().Trim();
 
             _Preview = 0;
-            // The null check does not cover DBNull, whose string form is "". Boolean.Parse accepts
-            // only "True" or "False" (in any case) and throws on anything else.
-            if (drParam["Preview"] != null)
+            // A row without a Preview value (DBNull) prints. Boolean.Parse accepts only "True" or
+            // "False" (in any case) and throws on anything else.
+            if (drParam["Preview"] != DBNull.Value)
                 if (Boolean.Parse(drParam["Preview"].ToString().Trim()))
                     _Preview = 1;
             #endregion
@@ -314,9 +314,9 @@ namespace WELSATRA.Print.FReport
             }
             #endregion
             #region 加载报表并打印
-            // The path is built from the current working directory, not the startup path, plus
-            // BillName, for example ...\Bill\Ticket.fr3.
-            String path = Directory.GetCurrentDirectory()+"\\Bill\\" + _BillName + ".fr3";
+            // The path is built from the startup path, as the settings file's is, plus BillName,
+            // for example ...\Bill\Ticket.fr3.
+            String path = Application.StartupPath+"\\Bill\\" + _BillName + ".fr3";
             if (LoadReport(ds, path))
             {
                 // Preview 0 prints straight away, and 1 opens the preview window.
