@@ -412,6 +412,9 @@ namespace WELSATRA.Tests
             V_C_Weight form = OpenFixed();
             try
             {
+                // A point typed alone is no number yet: the box reads 0.
+                Get<FloatTextBox>(form, "FloatTxt_Price").Text = ".";
+                Assert.Equal("0", Text(form, "FloatTxt_Price"));
                 Get<FloatTextBox>(form, "FloatTxt_Price").Text = "2";
                 Handle(form, "Btn_Gross_Click");
                 Handle(form, "Btn_Tare_Click");

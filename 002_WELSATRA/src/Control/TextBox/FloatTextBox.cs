@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace WELSATRA.Control.TextBox
 {
     /// <summary>
-    /// 数值文本框：只接受数字和一个小数点，空文本变为 "0"
+    /// 数值文本框：只接受数字和一个小数点，空文本或单独的小数点变为 "0"
     /// </summary>
     public class FloatTextBox : TextBox
     {
@@ -17,7 +17,7 @@ namespace WELSATRA.Control.TextBox
 
         protected override void OnTextChanged(EventArgs e)
         {
-            if (Text == "")
+            if (Text == "" || Text == ".")
             {
                 Text = "0";
                 return;
