@@ -412,10 +412,15 @@ namespace WELSATRA.Tests
             V_C_Weight form = OpenFixed();
             try
             {
-                // A point typed alone is no number yet: the box reads 0.
-                Get<FloatTextBox>(form, "FloatTxt_Price").Text = ".";
-                Assert.Equal("0", Text(form, "FloatTxt_Price"));
-                Get<FloatTextBox>(form, "FloatTxt_Price").Text = "2";
+                // Typing into the emptied price box, or a point first, gives the number typed.
+                FloatTextBox price = Get<FloatTextBox>(form, "FloatTxt_Price");
+                price.Text = "";
+                price.SelectedText = "5";
+                Assert.Equal("5", price.Text);
+                price.Text = ".";
+                price.SelectedText = "5";
+                Assert.Equal("0.5", price.Text);
+                price.Text = "2";
                 Handle(form, "Btn_Gross_Click");
                 Handle(form, "Btn_Tare_Click");
                 form.Activate();

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace WELSATRA.Control.TextBox
 {
     /// <summary>
-    /// 数值文本框：只接受数字和一个小数点，空文本或单独的小数点变为 "0"
+    /// 数值文本框：只接受数字和一个小数点；空文本变为选中的 "0"（再输入即替换），单独的小数点变为 "0."
     /// </summary>
     public class FloatTextBox : TextBox
     {
@@ -17,9 +17,16 @@ namespace WELSATRA.Control.TextBox
 
         protected override void OnTextChanged(EventArgs e)
         {
-            if (Text == "" || Text == ".")
+            if (Text == "")
             {
                 Text = "0";
+                SelectAll();
+                return;
+            }
+            if (Text == ".")
+            {
+                Text = "0.";
+                SelectionStart = 2;
                 return;
             }
             base.OnTextChanged(e);
