@@ -152,6 +152,19 @@ namespace WELSATRA.Tests
             }
         }
 
+        /// <summary>
+        /// Answers the picker by choosing the row and pressing 确定.
+        /// </summary>
+        static Action<Form> Pick(int row)
+        {
+            return f =>
+            {
+                DataGridView grid = (DataGridView)f.Controls.Find("Gv_Data", true)[0];
+                grid.CurrentCell = grid.Rows[row].Cells[0];
+                ((Button)f.Controls.Find("Btn_OK", true)[0]).PerformClick();
+            };
+        }
+
         [Fact]
         public void ANameConfirmedOrPickedFillsTheFieldItsCodeAndTheItemsPrice()
         {
@@ -166,12 +179,7 @@ namespace WELSATRA.Tests
                 Assert.Equal("001", item.Tag);
                 Assert.Equal("2.5", Text(form, "FloatTxt_Price"));
 
-                var boxes = Modal(() => Handle(form, "Btn_Item_Click"), f =>
-                {
-                    DataGridView grid = (DataGridView)f.Controls.Find("Gv_Data", true)[0];
-                    grid.CurrentCell = grid.Rows[1].Cells[0];
-                    ((Button)f.Controls.Find("Btn_OK", true)[0]).PerformClick();
-                });
+                var boxes = Modal(() => Handle(form, "Btn_Item_Click"), Pick(1));
                 Assert.Equal(new[] { "选择|" }, boxes);
                 Assert.Equal("小麦", item.Text);
                 Assert.Equal("002", item.Tag);
@@ -185,12 +193,7 @@ namespace WELSATRA.Tests
 
                 // Leaving a box whose text names nothing opens the picker on that text; an empty box does not.
                 item.Text = "玉";
-                boxes = Modal(() => Handle(form, "Txt_Item_Leave"), f =>
-                {
-                    DataGridView grid = (DataGridView)f.Controls.Find("Gv_Data", true)[0];
-                    grid.CurrentCell = grid.Rows[0].Cells[0];
-                    ((Button)f.Controls.Find("Btn_OK", true)[0]).PerformClick();
-                });
+                boxes = Modal(() => Handle(form, "Txt_Item_Leave"), Pick(0));
                 Assert.Equal(new[] { "选择|" }, boxes);
                 Assert.Equal("玉米", item.Text);
                 Assert.Equal("001", item.Tag);
