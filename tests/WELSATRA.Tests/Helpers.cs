@@ -50,7 +50,7 @@ namespace WELSATRA.Tests
         public static void Reset(string user = "001")
         {
             File.Copy(Path.Combine(Dir, "DataBase", "CyvelioData.mdb"), Path.Combine(Dir, "DataBase", "WELSATRA.mdb"), true);
-            File.Copy(Path.Combine(Dir, "..", "..", "..", "..", "..", "002_WELSATRA", "Config.dll"), Path.Combine(Dir, "Config.dll"), true);
+            File.Copy(Path.Combine(Dir, "..", "..", "..", "..", "..", "WELSATRA", "Config.dll"), Path.Combine(Dir, "Config.dll"), true);
             Model.User.LUser.Code = user;
             Devices.Run("weight", "0");
         }
