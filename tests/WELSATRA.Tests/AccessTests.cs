@@ -36,7 +36,7 @@ namespace WELSATRA.Tests
         {
             string dir = Folder("NewSets");
             Access form = Open();
-            Handle(form, "toolStripButton1_Click");
+            Handle(form, "Btn_New_Click");
             Get<TextBox>(form, "FileName").Text = "second";
             Get<TextBox>(form, "Txt_load").Text = dir;
             // A copy that fails leaves the current account set registered.
@@ -44,14 +44,14 @@ namespace WELSATRA.Tests
             File.Move(template, template + ".away");
             try
             {
-                Assert.ThrowsAny<System.Exception>(() => Modal(() => Handle(form, "button1_Click_1"), f => f.DialogResult = DialogResult.Yes));
+                Assert.ThrowsAny<System.Exception>(() => Modal(() => Handle(form, "Btn_OK_Click"), f => f.DialogResult = DialogResult.Yes));
             }
             finally
             {
                 File.Move(template + ".away", template);
             }
             Assert.Equal("\\DataBase\\WELSATRA.mdb", Live);
-            var boxes = Modal(() => Handle(form, "button1_Click_1"), f => f.DialogResult = DialogResult.Yes);
+            var boxes = Modal(() => Handle(form, "Btn_OK_Click"), f => f.DialogResult = DialogResult.Yes);
             Assert.Equal(new[] { "系统提示|是否将新建帐套注册为当前帐套！", "系统提示|帐套新建成功，请重新启动管理软件！" }, boxes);
             Assert.Equal(File.ReadAllBytes(Path.Combine(Dir, "DataBase", "CyvelioData.mdb")), File.ReadAllBytes(Path.Combine(dir, "second.mdb")));
             Assert.Equal(dir + "\\second.mdb", Live);
@@ -64,11 +64,11 @@ namespace WELSATRA.Tests
             string dir = Folder("NewSets");
             File.WriteAllText(Path.Combine(dir, "taken.mdb"), "");
             Access form = Open();
-            Handle(form, "toolStripButton1_Click");
+            Handle(form, "Btn_New_Click");
             Get<TextBox>(form, "Txt_load").Text = dir;
-            Assert.Equal(new[] { "系统提示|数据库名称不能为空!" }, Modal(() => Handle(form, "button1_Click_1")));
+            Assert.Equal(new[] { "系统提示|数据库名称不能为空!" }, Modal(() => Handle(form, "Btn_OK_Click")));
             Get<TextBox>(form, "FileName").Text = "taken";
-            Assert.Equal(new[] { "系统提示|文件已存在，请从新输入文件名！" }, Modal(() => Handle(form, "button1_Click_1")));
+            Assert.Equal(new[] { "系统提示|文件已存在，请从新输入文件名！" }, Modal(() => Handle(form, "Btn_OK_Click")));
             Assert.Equal("", File.ReadAllText(Path.Combine(dir, "taken.mdb")));
             Assert.Equal("\\DataBase\\WELSATRA.mdb", Live);
             form.Close();
@@ -83,11 +83,11 @@ namespace WELSATRA.Tests
             foreach (string beside in new[] { Dir + "\\DataBase\\copy.mdb", Path.Combine(Dir, "DataBase", "copy.mdb") })
             {
                 Get<TextBox>(form, "Txt_load").Text = beside;
-                Assert.Equal(new[] { "系统提示|不能在源文件备份，请重新选择路径！" }, Modal(() => Handle(form, "button1_Click_1")));
+                Assert.Equal(new[] { "系统提示|不能在源文件备份，请重新选择路径！" }, Modal(() => Handle(form, "Btn_OK_Click")));
             }
             Assert.False(File.Exists(Path.Combine(Dir, "DataBase", "copy.mdb")));
             Get<TextBox>(form, "Txt_load").Text = Dir + "\\Backup\\copy.mdb";
-            Assert.Equal(new[] { "系统提示|帐套备份成功，请重新启动管理软件！" }, Modal(() => Handle(form, "button1_Click_1")));
+            Assert.Equal(new[] { "系统提示|帐套备份成功，请重新启动管理软件！" }, Modal(() => Handle(form, "Btn_OK_Click")));
             Assert.Equal(File.ReadAllBytes(Path.Combine(Dir, "DataBase", "WELSATRA.mdb")), File.ReadAllBytes(Path.Combine(Dir, "Backup", "copy.mdb")));
         }
 
@@ -101,7 +101,7 @@ namespace WELSATRA.Tests
             Get<TextBox>(form, "Txt_load").Text = Path.Combine(dir, "restored.mdb");
             try
             {
-                Assert.Equal(new[] { "系统提示|帐套还原成功，请重新启动管理软件！" }, Modal(() => Handle(form, "button1_Click_1")));
+                Assert.Equal(new[] { "系统提示|帐套还原成功，请重新启动管理软件！" }, Modal(() => Handle(form, "Btn_OK_Click")));
                 Assert.False(File.Exists(Path.Combine(Dir, "DataBase", "WELSATRA.mdb")));
                 Assert.True(File.Exists(Path.Combine(Dir, "DataBase", "restored.mdb")));
                 Assert.Equal(Dir + "\\DataBase\\restored.mdb", Live);

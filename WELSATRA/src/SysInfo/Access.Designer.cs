@@ -20,15 +20,15 @@ namespace WELSATRA.SysInfo
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Access));
             this.label1 = new System.Windows.Forms.Label();
             this.Txt_load = new System.Windows.Forms.TextBox();
-            this.Btn_OK = new System.Windows.Forms.Button();
+            this.Btn_Browse = new System.Windows.Forms.Button();
             this.FileName = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.dakai = new System.Windows.Forms.Button();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton3 = new System.Windows.Forms.ToolStripButton();
-            this.button1 = new System.Windows.Forms.Button();
+            this.Btn_New = new System.Windows.Forms.ToolStripButton();
+            this.Btn_Backup = new System.Windows.Forms.ToolStripButton();
+            this.Btn_Restore = new System.Windows.Forms.ToolStripButton();
+            this.Btn_OK = new System.Windows.Forms.Button();
             this.toolStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -49,15 +49,15 @@ namespace WELSATRA.SysInfo
             this.Txt_load.Size = new System.Drawing.Size(271, 21);
             this.Txt_load.TabIndex = 1;
             // 
-            // Btn_OK
+            // Btn_Browse
             // 
-            this.Btn_OK.Location = new System.Drawing.Point(360, 92);
-            this.Btn_OK.Name = "Btn_OK";
-            this.Btn_OK.Size = new System.Drawing.Size(59, 23);
-            this.Btn_OK.TabIndex = 2;
-            this.Btn_OK.Text = "浏览";
-            this.Btn_OK.UseVisualStyleBackColor = true;
-            this.Btn_OK.Click += new System.EventHandler(this.Btn_OK_Click);
+            this.Btn_Browse.Location = new System.Drawing.Point(360, 92);
+            this.Btn_Browse.Name = "Btn_Browse";
+            this.Btn_Browse.Size = new System.Drawing.Size(59, 23);
+            this.Btn_Browse.TabIndex = 2;
+            this.Btn_Browse.Text = "浏览";
+            this.Btn_Browse.UseVisualStyleBackColor = true;
+            this.Btn_Browse.Click += new System.EventHandler(this.Btn_Browse_Click);
             // 
             // FileName
             // 
@@ -83,70 +83,70 @@ namespace WELSATRA.SysInfo
             this.dakai.TabIndex = 5;
             this.dakai.Text = "打开";
             this.dakai.UseVisualStyleBackColor = true;
-            this.dakai.Click += new System.EventHandler(this.button1_Click);
+            this.dakai.Click += new System.EventHandler(this.dakai_Click);
             // 
             // toolStrip1
             // 
             this.toolStrip1.ImageScalingSize = new System.Drawing.Size(25, 25);
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripButton1,
-            this.toolStripButton2,
-            this.toolStripButton3});
+            this.Btn_New,
+            this.Btn_Backup,
+            this.Btn_Restore});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(432, 32);
             this.toolStrip1.TabIndex = 6;
             this.toolStrip1.Text = "toolStrip1";
             // 
-            // toolStripButton1
+            // Btn_New
             // 
-            this.toolStripButton1.Image = WELSATRA.Properties.Resources.Btn_Add;
-            this.toolStripButton1.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Size = new System.Drawing.Size(94, 29);
-            this.toolStripButton1.Text = "新建数据库";
-            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.Btn_New.Image = WELSATRA.Properties.Resources.Btn_Add;
+            this.Btn_New.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.Btn_New.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.Btn_New.Name = "Btn_New";
+            this.Btn_New.Size = new System.Drawing.Size(94, 29);
+            this.Btn_New.Text = "新建数据库";
+            this.Btn_New.Click += new System.EventHandler(this.Btn_New_Click);
             // 
-            // toolStripButton2
+            // Btn_Backup
             // 
-            this.toolStripButton2.Image = WELSATRA.Properties.Resources.Btn_Save;
-            this.toolStripButton2.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton2.Name = "toolStripButton2";
-            this.toolStripButton2.Size = new System.Drawing.Size(94, 29);
-            this.toolStripButton2.Text = "备份数据库";
-            this.toolStripButton2.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.Btn_Backup.Image = WELSATRA.Properties.Resources.Btn_Save;
+            this.Btn_Backup.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.Btn_Backup.Name = "Btn_Backup";
+            this.Btn_Backup.Size = new System.Drawing.Size(94, 29);
+            this.Btn_Backup.Text = "备份数据库";
+            this.Btn_Backup.Click += new System.EventHandler(this.Btn_Backup_Click);
             // 
-            // toolStripButton3
+            // Btn_Restore
             // 
-            this.toolStripButton3.Image = WELSATRA.Properties.Resources.T_M_BillInfo;
-            this.toolStripButton3.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton3.Name = "toolStripButton3";
-            this.toolStripButton3.Size = new System.Drawing.Size(94, 29);
-            this.toolStripButton3.Text = "还原数据库";
-            this.toolStripButton3.Click += new System.EventHandler(this.toolStripButton3_Click);
+            this.Btn_Restore.Image = WELSATRA.Properties.Resources.T_M_BillInfo;
+            this.Btn_Restore.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.Btn_Restore.Name = "Btn_Restore";
+            this.Btn_Restore.Size = new System.Drawing.Size(94, 29);
+            this.Btn_Restore.Text = "还原数据库";
+            this.Btn_Restore.Click += new System.EventHandler(this.Btn_Restore_Click);
             // 
-            // button1
+            // Btn_OK
             // 
-            this.button1.Location = new System.Drawing.Point(174, 122);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 7;
-            this.button1.Text = "确定";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.Btn_OK.Location = new System.Drawing.Point(174, 122);
+            this.Btn_OK.Name = "Btn_OK";
+            this.Btn_OK.Size = new System.Drawing.Size(75, 23);
+            this.Btn_OK.TabIndex = 7;
+            this.Btn_OK.Text = "确定";
+            this.Btn_OK.UseVisualStyleBackColor = true;
+            this.Btn_OK.Click += new System.EventHandler(this.Btn_OK_Click);
             // 
             // Access
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(432, 157);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.Btn_OK);
             this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.dakai);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.FileName);
-            this.Controls.Add(this.Btn_OK);
+            this.Controls.Add(this.Btn_Browse);
             this.Controls.Add(this.Txt_load);
             this.Controls.Add(this.label1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -167,14 +167,14 @@ namespace WELSATRA.SysInfo
 
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox Txt_load;
-        private System.Windows.Forms.Button Btn_OK;
+        private System.Windows.Forms.Button Btn_Browse;
         private System.Windows.Forms.TextBox FileName;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Button dakai;
         private System.Windows.Forms.ToolStrip toolStrip1;
-        private System.Windows.Forms.ToolStripButton toolStripButton1;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.ToolStripButton toolStripButton2;
-        private System.Windows.Forms.ToolStripButton toolStripButton3;
+        private System.Windows.Forms.ToolStripButton Btn_New;
+        private System.Windows.Forms.Button Btn_OK;
+        private System.Windows.Forms.ToolStripButton Btn_Backup;
+        private System.Windows.Forms.ToolStripButton Btn_Restore;
     }
 }

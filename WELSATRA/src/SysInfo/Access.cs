@@ -23,7 +23,7 @@ namespace WELSATRA.SysInfo
         /// The path of the active database file. It is read from the configuration on load and kept
         /// in step with it after a create or a restore.
         /// </summary>
-        static String Way1 = "";
+        static String DataBasePath = "";
         /// <summary>
         /// The configuration is an INI-format file kept next to the executable under the name
         /// Config.dll.
@@ -43,7 +43,7 @@ namespace WELSATRA.SysInfo
         #endregion
 
         #region 选择浏览路径
-        private void Btn_OK_Click(object sender, EventArgs e)
+        private void Btn_Browse_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog MyDialog = new FolderBrowserDialog();
             MyDialog.ShowNewFolderButton = true;
@@ -63,16 +63,16 @@ namespace WELSATRA.SysInfo
             Txt_load.Enabled = false;
             FileName.Enabled = false;
             dakai.Enabled = false;
-            Btn_OK.Enabled = false;
+            Btn_Browse.Enabled = false;
             // If the key is relative, it must start with a backslash, because the backup and
             // restore branches prepend the startup path with no separator of their own.
-            Way1 = inout.IniReadValue("systemconfig", "database");
+            DataBasePath = inout.IniReadValue("systemconfig", "database");
 
         }
         #endregion
 
         #region 确定按钮打开数据库
-        private void button1_Click(object sender, EventArgs e)
+        private void dakai_Click(object sender, EventArgs e)
         {
         }
         #endregion
@@ -82,16 +82,16 @@ namespace WELSATRA.SysInfo
         /// Create mode is the only one where the user types a file name and browses for a folder.
         /// Backup and restore fill the path box from a file dialog instead.
         /// </summary>
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void Btn_New_Click(object sender, EventArgs e)
         {
             Flag = "新建";
             Txt_load.Enabled = false;
             FileName.Enabled = true;
             dakai.Enabled = true;
-            Btn_OK.Enabled = true;
+            Btn_Browse.Enabled = true;
             label2.Visible = true;
             FileName.Visible = true;
-            Btn_OK.Visible = true;
+            Btn_Browse.Visible = true;
         }
         #endregion
 
@@ -99,7 +99,7 @@ namespace WELSATRA.SysInfo
         /// Runs the operation recorded in Flag. After a success, fresh() clears Flag and the form
         /// closes, so each opening performs at most one operation.
         /// </summary>
-        private void button1_Click_1(object sender, EventArgs e)
+        private void Btn_OK_Click(object sender, EventArgs e)
         {
             String FilePath="";
             if (Flag == "")
@@ -131,7 +131,7 @@ namespace WELSATRA.SysInfo
                             // The configuration is written after the copy, so a copy that throws
                             // leaves the key on the current account set.
                             inout.IniWriteValue("systemconfig", "database", FilePath);
-                            Way1 = FilePath;
+                            DataBasePath = FilePath;
                         }
                         else
                         {
@@ -174,16 +174,16 @@ namespace WELSATRA.SysInfo
                     // A path with ":\" at index 1, such as "C:\Data\a.mdb", or starting with "/" counts as absolute.
                     // Anything else is taken as relative to the startup path, so "\DataBase\a.mdb"
                     // becomes StartupPath + "\DataBase\a.mdb".
-                    if (Way1.IndexOf(":\\", 1) == 1 || Way1.StartsWith("/")) { }
-                    else { Way1 = Application.StartupPath + Way1; }
+                    if (DataBasePath.IndexOf(":\\", 1) == 1 || DataBasePath.StartsWith("/")) { }
+                    else { DataBasePath = Application.StartupPath + DataBasePath; }
                     // Keeps everything up to and including the last backslash. For example,
                     // "C:\Data\a.mdb" gives "C:\Data\". The flag stops later, shorter matches from
                     // overwriting it.
-                    for (int i = Way1.Length-1; i >= 0; i--)
+                    for (int i = DataBasePath.Length-1; i >= 0; i--)
                     {
-                        if (Way1.Substring(i, 1) == "\\" && flag)
+                        if (DataBasePath.Substring(i, 1) == "\\" && flag)
                         {
-                            path1 = Way1.Substring(0, i+1);
+                            path1 = DataBasePath.Substring(0, i+1);
                             flag = false;
                             
                         }
@@ -211,7 +211,7 @@ namespace WELSATRA.SysInfo
                     }
                     // Copies the live database to the chosen backup path. Because overwrite is
                     // false, an existing file at that path makes this throw.
-                    File.Copy(Way1, FilePath, false);
+                    File.Copy(DataBasePath, FilePath, false);
 
                 }
                 else
@@ -248,13 +248,13 @@ namespace WELSATRA.SysInfo
                     String file2 = "";
                     FilePath = Txt_load.Text.Trim();
                     // Same absolute-or-relative rule as in the backup branch.
-                    if (Way1.IndexOf(":\\", 1) == 1 || Way1.StartsWith("/")){}
-                    else { Way1 = Application.StartupPath + Way1; }
-                    for (int i = Way1.Length-1; i >= 0; i--)
+                    if (DataBasePath.IndexOf(":\\", 1) == 1 || DataBasePath.StartsWith("/")){}
+                    else { DataBasePath = Application.StartupPath + DataBasePath; }
+                    for (int i = DataBasePath.Length-1; i >= 0; i--)
                     {
-                        if (Way1.Substring(i, 1) == "\\" && flag2)
+                        if (DataBasePath.Substring(i, 1) == "\\" && flag2)
                         {
-                            path2 = Way1.Substring(0, i+1);
+                            path2 = DataBasePath.Substring(0, i+1);
                             flag2 = false;
 
                         }
@@ -276,11 +276,11 @@ namespace WELSATRA.SysInfo
                         return;
                     }
                     //获取根目录
-                    for (int i = Way1.Length-1; i >= 0; i--)
+                    for (int i = DataBasePath.Length-1; i >= 0; i--)
                     {
-                        if (Way1.Substring(i, 1) == "\\" && flag)
+                        if (DataBasePath.Substring(i, 1) == "\\" && flag)
                         {
-                            path1 = Way1.Substring(0, i+1);
+                            path1 = DataBasePath.Substring(0, i+1);
                             flag = false;
                         }
                     }
@@ -307,12 +307,12 @@ namespace WELSATRA.SysInfo
                     // The copy comes before the delete. If the copy throws, the current database
                     // is left in place.
                     File.Copy(FilePath, path1, false);
-                    File.Delete(Way1);
+                    File.Delete(DataBasePath);
                     // From here on, the restored copy becomes the active database in the
                     // configuration.
                     inout.IniWriteValue("systemconfig", "database", path1);
-                    Way1 = path1;
-                    if (File.Exists(Way1))
+                    DataBasePath = path1;
+                    if (File.Exists(DataBasePath))
                     {
                         MessageBox.Show("帐套还原成功，请重新启动管理软件！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         fresh();
@@ -348,12 +348,12 @@ namespace WELSATRA.SysInfo
         /// <summary>
         /// Backup only needs a target file, so the name field and the browse button are hidden.
         /// </summary>
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void Btn_Backup_Click(object sender, EventArgs e)
         {
             label2.Visible = false;
             FileName.Visible = false;
             dakai.Visible = false;
-            Btn_OK.Visible = false;
+            Btn_Browse.Visible = false;
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "数据库文件(*.mdb)|*.mdb|所有文件(*.*)|*.*";
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
@@ -367,20 +367,20 @@ namespace WELSATRA.SysInfo
         #endregion
 
         #region 还原数据库
-        private void toolStripButton3_Click(object sender, EventArgs e)
+        private void Btn_Restore_Click(object sender, EventArgs e)
         {
             // Answering Yes opens the backup dialog instead. Flag then becomes "备份", and the
             // restore must be chosen again afterwards.
             if (MessageBox.Show("是否备份当前数据库？", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                toolStripButton2_Click(sender, e);
+                Btn_Backup_Click(sender, e);
             }
             else
             {    
                 label2.Visible = false;
                 FileName.Visible = false;
                 dakai.Visible = false;
-                Btn_OK.Visible = false;
+                Btn_Browse.Visible = false;
                 OpenFileDialog openFileDialog = new OpenFileDialog();
                 openFileDialog.Multiselect = false;
                 openFileDialog.Filter = "数据库文件(*.mdb)|*.mdb|所有文件(*.*)|*.*";
