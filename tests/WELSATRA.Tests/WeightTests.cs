@@ -371,14 +371,14 @@ namespace WELSATRA.Tests
                 {
                     Get<ComboBox>(form, "cmb_SelectType").SelectedIndex = kind;
                     Assert.Equal(kinds[kind], Text(form, "cmb_SelectType"));
-                    Handle(form, "button2_Click");
+                    Handle(form, "Btn_Query_Click");
                     Assert.Equal(expected[kind], string.Join(" ", Get<DataTable>(form, "dt_data").Rows.Cast<DataRow>().Select(r => r["CarCode"])));
                 }
                 Get<DateTimePicker>(form, "dtp_BeginTime").Value = DateTime.Now.Date.AddDays(-1);
                 Get<DateTimePicker>(form, "dtp_EndTime").Value = DateTime.Now.Date.AddDays(-1);
-                Handle(form, "button2_Click");
+                Handle(form, "Btn_Query_Click");
                 Assert.Equal("京C33333", string.Join(" ", Get<DataTable>(form, "dt_data").Rows.Cast<DataRow>().Select(r => r["CarCode"])));
-                Handle(form, "button3_Click");
+                Handle(form, "Btn_Reset_Click");
                 Assert.Equal(3, Get<DataTable>(form, "dt_data").Rows.Count);
             }
             finally

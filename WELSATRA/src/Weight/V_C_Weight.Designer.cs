@@ -95,8 +95,8 @@ namespace WELSATRA.Weight
             this.Txt_Card = new WELSATRA.Control.TextBox.TextBox();
             this.Pb_IdCard = new System.Windows.Forms.PictureBox();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
-            this.button3 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.Btn_Reset = new System.Windows.Forms.Button();
+            this.Btn_Query = new System.Windows.Forms.Button();
             this.cmb_SelectType = new System.Windows.Forms.ComboBox();
             this.label4 = new System.Windows.Forms.Label();
             this.dtp_EndTime = new System.Windows.Forms.DateTimePicker();
@@ -1221,8 +1221,8 @@ namespace WELSATRA.Weight
             // 
             this.groupBox3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.groupBox3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.groupBox3.Controls.Add(this.button3);
-            this.groupBox3.Controls.Add(this.button2);
+            this.groupBox3.Controls.Add(this.Btn_Reset);
+            this.groupBox3.Controls.Add(this.Btn_Query);
             this.groupBox3.Controls.Add(this.cmb_SelectType);
             this.groupBox3.Controls.Add(this.label4);
             this.groupBox3.Controls.Add(this.dtp_EndTime);
@@ -1241,25 +1241,25 @@ namespace WELSATRA.Weight
             this.groupBox3.TabStop = false;
             this.groupBox3.Tag = "";
             // 
-            // button3
+            // Btn_Reset
             // 
-            this.button3.Location = new System.Drawing.Point(683, 383);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(75, 23);
-            this.button3.TabIndex = 1022;
-            this.button3.Text = "重置";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.Btn_Reset.Location = new System.Drawing.Point(683, 383);
+            this.Btn_Reset.Name = "Btn_Reset";
+            this.Btn_Reset.Size = new System.Drawing.Size(75, 23);
+            this.Btn_Reset.TabIndex = 1022;
+            this.Btn_Reset.Text = "重置";
+            this.Btn_Reset.UseVisualStyleBackColor = true;
+            this.Btn_Reset.Click += new System.EventHandler(this.Btn_Reset_Click);
             // 
-            // button2
+            // Btn_Query
             // 
-            this.button2.Location = new System.Drawing.Point(602, 383);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(75, 23);
-            this.button2.TabIndex = 1021;
-            this.button2.Text = "刷新";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.Btn_Query.Location = new System.Drawing.Point(602, 383);
+            this.Btn_Query.Name = "Btn_Query";
+            this.Btn_Query.Size = new System.Drawing.Size(75, 23);
+            this.Btn_Query.TabIndex = 1021;
+            this.Btn_Query.Text = "刷新";
+            this.Btn_Query.UseVisualStyleBackColor = true;
+            this.Btn_Query.Click += new System.EventHandler(this.Btn_Query_Click);
             // 
             // cmb_SelectType
             // 

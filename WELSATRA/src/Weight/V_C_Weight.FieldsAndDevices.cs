@@ -301,7 +301,7 @@ namespace WELSATRA.Weight
             BLL.element("Model", Lab_Model, Txt_Model, Btn_Model);
             BLL.element("Driver", Lab_Driver, Txt_Driver, Btn_Driver);
 
-            // The "Spare" setting drives Txt_TxtBy1, matching Eval.Txt.Spare, which a card swipe
+            // The "Spare" setting drives Txt_TxtBy1, matching cardModel.Txt.Spare, which a card swipe
             // loads into the same box.
             BLL.element("Spare", Lab_TxtBy1, Txt_TxtBy1);
             BLL.element("TxtBy2", Lab_TxtBy2, Txt_TxtBy2);
@@ -484,7 +484,7 @@ namespace WELSATRA.Weight
             retselectflag = false;
             rettareflag = false;
             retgrossflag = false;
-            CarCode = false;
+            StoredTare = false;
 
             FloatTxt_Money.Enabled = true;
             FloatTxt_Gross.Enabled = true;
@@ -602,29 +602,29 @@ namespace WELSATRA.Weight
 
                 // The card record is read into a separate model, so Values is not touched by the
                 // lookup; only the text boxes are filled.
-                WeightModel Eval = new WeightModel();
-                Eval.Txt.Card = Txt_Card.Text;
+                WeightModel cardModel = new WeightModel();
+                cardModel.Txt.Card = Txt_Card.Text;
 
-                selectcard = WeightBLL.SelectCard(Txt_Card.Text, Eval);
+                selectcard = WeightBLL.SelectCard(Txt_Card.Text, cardModel);
                 if (selectcard)
                 {
                     try
                     {
-                        Txt_CarCode.Text = Eval.Txt.CarCode;
-                        Txt_Item.Text = Eval.Txt.Item;
-                        Txt_Specs.Text = Eval.Txt.Specs;
-                        Txt_Place.Text = Eval.Txt.Place;
-                        Txt_Send.Text = Eval.Txt.Send;
-                        Txt_Accept.Text = Eval.Txt.Accept;
-                        Txt_Carry.Text = Eval.Txt.Carry;
-                        Txt_Model.Text = Eval.Txt.Model;
-                        Txt_Driver.Text = Eval.Txt.Driver;
-                        Txt_TxtBy1.Text = Eval.Txt.Spare;
-                        Txt_TxtBy2.Text = Eval.Txt.TxtBy2;
-                        Txt_NumBy1.Text = Eval.Float.NumBy1.ToString();
-                        Txt_NumBy2.Text = Eval.Float.NumBy2.ToString();
-                        Com_Type.Text = Eval.Txt.Type;
-                        FloatTxt_Tare.Text = Eval.Float.Tare.ToString();
+                        Txt_CarCode.Text = cardModel.Txt.CarCode;
+                        Txt_Item.Text = cardModel.Txt.Item;
+                        Txt_Specs.Text = cardModel.Txt.Specs;
+                        Txt_Place.Text = cardModel.Txt.Place;
+                        Txt_Send.Text = cardModel.Txt.Send;
+                        Txt_Accept.Text = cardModel.Txt.Accept;
+                        Txt_Carry.Text = cardModel.Txt.Carry;
+                        Txt_Model.Text = cardModel.Txt.Model;
+                        Txt_Driver.Text = cardModel.Txt.Driver;
+                        Txt_TxtBy1.Text = cardModel.Txt.Spare;
+                        Txt_TxtBy2.Text = cardModel.Txt.TxtBy2;
+                        Txt_NumBy1.Text = cardModel.Float.NumBy1.ToString();
+                        Txt_NumBy2.Text = cardModel.Float.NumBy2.ToString();
+                        Com_Type.Text = cardModel.Txt.Type;
+                        FloatTxt_Tare.Text = cardModel.Float.Tare.ToString();
 
                         // The tare time is stamped when the card's stored tare is loaded into the
                         // form.

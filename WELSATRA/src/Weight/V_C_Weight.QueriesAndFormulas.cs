@@ -56,14 +56,14 @@ namespace WELSATRA.Weight
             // as far as the query treats the end date.
             dtp_BeginTime.Value = System.DateTime.Now.Date;
             dtp_EndTime.Value = System.DateTime.Now.Date;
-            // Index 0 is the "all records" query in button2_Click.
+            // Index 0 is the "all records" query in Btn_Query_Click.
             cmb_SelectType.SelectedIndex = 0;
         }
 
         /// <summary>
         /// 刷新联动
         /// </summary>
-        private void button3_Click(object sender, EventArgs e)
+        private void Btn_Reset_Click(object sender, EventArgs e)
         {
             Data();
         }
@@ -71,7 +71,7 @@ namespace WELSATRA.Weight
         /// <summary>
         /// 查询联动
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void Btn_Query_Click(object sender, EventArgs e)
         {
             // Indexes 0, 1 and 2 pick one of three stored query names. Any other index leaves the
             // grid and dt_data as they were.

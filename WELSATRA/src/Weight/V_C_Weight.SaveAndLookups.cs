@@ -31,7 +31,7 @@ namespace WELSATRA.Weight
                     BLL.Weight.CardBLL CardBll = new BLL.Weight.CardBLL();
                     // The settings file is read as an INI file even though it carries a .dll
                     // extension. The barrier settings further down are read from it.
-                    BLL.PublicFun.IniFile pobj = new BLL.PublicFun.IniFile(Application.StartupPath + "\\Config.dll");
+                    BLL.PublicFun.IniFile inout = new BLL.PublicFun.IniFile(Application.StartupPath + "\\Config.dll");
                     CodeValues = Lab_Code.Text;
                     // An empty card number means a manual weighing. A filled card number takes the
                     // card branch below, which stores lookup codes instead of the typed names.
@@ -50,7 +50,7 @@ namespace WELSATRA.Weight
                         if (retgrosstareflag())
                         {
                             //无预称重信息,称重
-                            if (CarCode == false)
+                            if (StoredTare == false)
                             {
                                 // retselectflag comes from the plate lookup. False means there is
                                 // no open record for this vehicle, so a new row is inserted. True
@@ -199,17 +199,17 @@ namespace WELSATRA.Weight
 
                     // bool.Parse throws unless the Enable value reads as true or false, so a
                     // missing key stops the barrier step.
-                    if (bool.Parse(pobj.IniReadValue("RoadSluice", "Enable")))
+                    if (bool.Parse(inout.IniReadValue("RoadSluice", "Enable")))
                     {
                         // A work mode of "0" or "2" opens barrier 1 after the save. Any other
                         // value leaves it unchanged. Barrier 2 follows the same rule on its own
                         // key.
-                        if ((pobj.IniReadValue("RoadSluice", "WorkMode1") == "0") || (pobj.IniReadValue("RoadSluice", "WorkMode1") == "2"))
+                        if ((inout.IniReadValue("RoadSluice", "WorkMode1") == "0") || (inout.IniReadValue("RoadSluice", "WorkMode1") == "2"))
                         {
                             mycomm.RoadSluice1 = true;
                             PB_RoadSluice1.BackgroundImage = Properties.Resources.T_M_DaoZha2;
                         }
-                        if ((pobj.IniReadValue("RoadSluice", "WorkMode2") == "0") || (pobj.IniReadValue("RoadSluice", "WorkMode2") == "2"))
+                        if ((inout.IniReadValue("RoadSluice", "WorkMode2") == "0") || (inout.IniReadValue("RoadSluice", "WorkMode2") == "2"))
                         {
                             mycomm.RoadSluice2 = true;
                             PB_RoadSluice2.BackgroundImage = Properties.Resources.T_M_DaoZha2;
@@ -492,8 +492,8 @@ namespace WELSATRA.Weight
                         FloatTxt_Tare.Enabled = false;
                         Values.StateFun.T_Time = DateTime.Now.ToString();
                         // Only a non-zero stored tare switches Save1 to the pre-weigh path. A zero
-                        // tare is shown but leaves CarCode as it was.
-                        if (model.Float.Tare != 0) CarCode = true;
+                        // tare is shown but leaves StoredTare as it was.
+                        if (model.Float.Tare != 0) StoredTare = true;
                     }
                     catch (Exception ex)
                     {

@@ -39,7 +39,7 @@ namespace WELSATRA.Weight
             set { _selectflag = value; }
             get { return _selectflag; }
         }
-        bool _CarCode = false;
+        bool _StoredTare = false;
         bool _card = false;
 
         bool _selectname = false;
@@ -54,10 +54,10 @@ namespace WELSATRA.Weight
             set { _info = value; }
             get { return _info; }
         }
-        public bool CarCode
+        public bool StoredTare
         {
-            set { _CarCode = value; }
-            get { return _CarCode; }
+            set { _StoredTare = value; }
+            get { return _StoredTare; }
         }
         public bool selectcard
         {
@@ -194,8 +194,8 @@ namespace WELSATRA.Weight
         private System.Windows.Forms.DateTimePicker dtp_EndTime;
         private System.Windows.Forms.ComboBox cmb_SelectType;
         private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.Button button3;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button Btn_Reset;
+        private System.Windows.Forms.Button Btn_Query;
         private System.Windows.Forms.RadioButton Wei_Two;
         private System.Windows.Forms.RadioButton Wei_One;
         private System.Windows.Forms.Button Btn_Gross;
@@ -219,9 +219,9 @@ namespace WELSATRA.Weight
         /// </summary>
         private void V_C_Weight_Load(object sender, EventArgs e)
         {
-            // Round must run first. It sets CardEnable, the weighing and format modes, and the
+            // ReadConfig must run first. It sets CardEnable, the weighing and format modes, and the
             // barrier state on mycomm, and the rest of the load depends on them.
-            Round();
+            ReadConfig();
             // The scale and card ports open before the grid and the company label are filled. A
             // bad port setting is reported here, before any record is shown.
             MeterOpen();
@@ -236,7 +236,7 @@ namespace WELSATRA.Weight
             Lab_Company.Text = dr["Company"].ToString();
 
             fresh(0);
-            // Runs after Round. If the IdCard section could not be parsed, CardEnable stays false
+            // Runs after ReadConfig. If the IdCard section could not be parsed, CardEnable stays false
             // and card input is hidden.
             if (CardEnable == false)
             {
@@ -367,7 +367,7 @@ namespace WELSATRA.Weight
         /// <summary>
         /// 读取配置中详细信息
         /// </summary>
-        public void Round()
+        public void ReadConfig()
         {
             // Settings are read in order. A parse failure partway leaves the later fields at their
             // defaults, so CardEnable stays false and the modes stay 0.
@@ -549,10 +549,10 @@ namespace WELSATRA.Weight
                     // save path runs.
                     if (retgrosstareflag())
                     {
-                        // When CarCode is false, the record is either a first weighing or the
+                        // When StoredTare is false, the record is either a first weighing or the
                         // completion of a selected record. When it is true, the save is a
                         // prestored record.
-                        if (CarCode == false)
+                        if (StoredTare == false)
                         {
                             // With no record selected, this is a first weighing and a new row is
                             // inserted.
