@@ -30,7 +30,7 @@ namespace Encrypt
 
         {
 
-            //REM Rijndael
+            // Rijndael
 
             SymmetricAlgorithm s = System.Security.Cryptography.Rijndael.Create();
 
@@ -67,13 +67,9 @@ namespace Encrypt
 
         {
 
-        byte[] _mykey1=_mykey;
-
-	        byte[] cipherbytes=xjiemi;
-
             SymmetricAlgorithm s = System.Security.Cryptography.Rijndael.Create();
 
-            s.Key = _mykey1;
+            s.Key = _mykey;
 
             s.Mode = CipherMode.ECB;
 
@@ -81,14 +77,14 @@ namespace Encrypt
 
 
 
-	        //REM 3. Decrypt bytes
+	        // Decrypt bytes
 		
-            ms = new MemoryStream(cipherbytes);
+            ms = new MemoryStream(xjiemi);
             cs = new CryptoStream(ms, s.CreateDecryptor(), CryptoStreamMode.Read);
 
 
 
-	        //REM 4. Read the decrypted bytes from the decrypting stream
+	        // Read the decrypted bytes from the decrypting stream
            MemoryStream plain = new MemoryStream();
             cs.CopyTo(plain);
             cs.Close();
@@ -96,8 +92,7 @@ namespace Encrypt
             s.Clear();
             finalbytes = plain.ToArray();
 
-                string a = System.Text.Encoding.UTF8.GetString(finalbytes);
-            return a;
+            return System.Text.Encoding.UTF8.GetString(finalbytes);
         }
 
     }
