@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using WELSATRA.Model.Weight;
 using WELSATRA.BLL.Weight;
-using WELSATRA.BLL.PublicFun;
 
 namespace WELSATRA.Weight
 {
@@ -363,10 +362,6 @@ namespace WELSATRA.Weight
         // 当前窗体数据刷新
         public void fresh(int ch)
         {
-            string configPath = Application.StartupPath + "\\Config.dll";
-
-            IniFile iniFile = new IniFile(configPath);
-
             WeightBLL weighBLL = new WeightBLL();
             Lab_Code.Text = weighBLL.CodeFun();
 
@@ -514,7 +509,7 @@ namespace WELSATRA.Weight
 
                 // "对外" tickets are saved through Save1 and all others through Save. Printing
                 // happens only after the save returns true.
-                if (Com_Type.SelectedText.ToString() == "对外")
+                if (Com_Type.SelectedText == "对外")
                 {
                     if (Save1())
                     {
@@ -589,9 +584,6 @@ namespace WELSATRA.Weight
         // 读卡器状态
         private void mycomm_Card_Event(string Card)
         {
-            object sender = null;
-            EventArgs e = null;
-
             string str = mycomm.CardValue;
 
             if (CardEnable)
@@ -648,13 +640,13 @@ namespace WELSATRA.Weight
                 switch (WeightType)
                 {
                     case 1:
-                        FloatTxt_Gross_DoubleClick(sender, e);
-                        Btn_Save_Click(sender, e);
+                        FloatTxt_Gross_DoubleClick(null, null);
+                        Btn_Save_Click(null, null);
                         break;
                     case 2:
                         break;
                     case 3:
-                        FloatTxt_Gross_DoubleClick(sender, e);
+                        FloatTxt_Gross_DoubleClick(null, null);
                         break;
                 }
             }
@@ -820,7 +812,7 @@ namespace WELSATRA.Weight
                 // already be in its box.
                 Net(FloatTxt_Gross.Text, FloatTxt_Tare.Text);
                 // Only "对外" entries recompute the cube figure from the generated formulas.
-                if (Com_Type.SelectedText.ToString() == "对外")
+                if (Com_Type.SelectedText == "对外")
                 {
                     runCube();
                 }

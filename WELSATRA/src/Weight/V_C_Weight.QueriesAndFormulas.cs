@@ -104,16 +104,16 @@ namespace WELSATRA.Weight
                 // All three formulas get the same ten inputs in the same order; only the formula
                 // name differs. The trailing comments give the meaning of each argument position.
                 object value = compute.RunEval("Cube",//明细
-                        FloatTxt_Gross.Text.ToString().Trim(),//毛重
-                        FloatTxt_Tare.Text.ToString().Trim(),//皮重
-                        FloatTxt_Net.Text.ToString().Trim(),//净重
-                        FloatTxt_EndNet.Text.ToString().Trim(),//实物净重
-                        FloatTxt_Price.Text.ToString().Trim(),//单价
-                        FloatTxt_Money.Text.ToString().Trim(),//金额
-                        Txt_NumBy1.Text.ToString().Trim(),//数量1
-                        Txt_NumBy2.Text.ToString().Trim(),//数量2
-                        FloatTxt_DeductWei.Text.ToString().Trim(),//扣重
-                        FloatTxt_Impurity.Text.ToString().Trim()//扣杂
+                        FloatTxt_Gross.Text.Trim(),//毛重
+                        FloatTxt_Tare.Text.Trim(),//皮重
+                        FloatTxt_Net.Text.Trim(),//净重
+                        FloatTxt_EndNet.Text.Trim(),//实物净重
+                        FloatTxt_Price.Text.Trim(),//单价
+                        FloatTxt_Money.Text.Trim(),//金额
+                        Txt_NumBy1.Text.Trim(),//数量1
+                        Txt_NumBy2.Text.Trim(),//数量2
+                        FloatTxt_DeductWei.Text.Trim(),//扣重
+                        FloatTxt_Impurity.Text.Trim()//扣杂
                         );
                 // Unlike EndNet and Money, the volume result is written without rounding.
                 // Txt_NumBy1_TextChanged does nothing, so this write triggers no further
@@ -134,20 +134,19 @@ namespace WELSATRA.Weight
             try
             {
                 object value = compute.RunEval("Money",//明细
-                        FloatTxt_Gross.Text.ToString().Trim(),//毛重
-                        FloatTxt_Tare.Text.ToString().Trim(),//皮重
-                        FloatTxt_Net.Text.ToString().Trim(),//净重
-                        FloatTxt_EndNet.Text.ToString().Trim(),//实物净重
-                        FloatTxt_Price.Text.ToString().Trim(),//单价
-                        FloatTxt_Money.Text.ToString().Trim(),//金额
-                        Txt_NumBy1.Text.ToString().Trim(),//数量1
-                        Txt_NumBy2.Text.ToString().Trim(),//数量2
-                        FloatTxt_DeductWei.Text.ToString().Trim(),//扣重
-                        FloatTxt_Impurity.Text.ToString().Trim()//扣杂
+                        FloatTxt_Gross.Text.Trim(),//毛重
+                        FloatTxt_Tare.Text.Trim(),//皮重
+                        FloatTxt_Net.Text.Trim(),//净重
+                        FloatTxt_EndNet.Text.Trim(),//实物净重
+                        FloatTxt_Price.Text.Trim(),//单价
+                        FloatTxt_Money.Text.Trim(),//金额
+                        Txt_NumBy1.Text.Trim(),//数量1
+                        Txt_NumBy2.Text.Trim(),//数量2
+                        FloatTxt_DeductWei.Text.Trim(),//扣重
+                        FloatTxt_Impurity.Text.Trim()//扣杂
                         );
                 FloatTxt_Money.Text = value.ToString();
-                decimal value2 = Values.Float.NumDig(System.Convert.ToDecimal(FloatTxt_Money.Text.Trim()), NumDigit.MoneyDigit, NumDigit.MoneyRound);
-                FloatTxt_Money.Text = value2.ToString();
+                FloatTxt_Money.Text = Values.Float.NumDig(System.Convert.ToDecimal(FloatTxt_Money.Text.Trim()), NumDigit.MoneyDigit, NumDigit.MoneyRound).ToString();
             }
             catch
             {
@@ -163,24 +162,23 @@ namespace WELSATRA.Weight
             try
             {
                 object value = compute.RunEval("Weight",//明细
-                        FloatTxt_Gross.Text.ToString().Trim(),//毛重
-                        FloatTxt_Tare.Text.ToString().Trim(),//皮重
-                        FloatTxt_Net.Text.ToString().Trim(),//净重
-                        FloatTxt_EndNet.Text.ToString().Trim(),//实物净重
-                        FloatTxt_Price.Text.ToString().Trim(),//单价
-                        FloatTxt_Money.Text.ToString().Trim(),//金额
-                        Txt_NumBy1.Text.ToString().Trim(),//数量1
-                        Txt_NumBy2.Text.ToString().Trim(),//数量2
-                        FloatTxt_DeductWei.Text.ToString().Trim(),//扣重
-                        FloatTxt_Impurity.Text.ToString().Trim()//扣杂
+                        FloatTxt_Gross.Text.Trim(),//毛重
+                        FloatTxt_Tare.Text.Trim(),//皮重
+                        FloatTxt_Net.Text.Trim(),//净重
+                        FloatTxt_EndNet.Text.Trim(),//实物净重
+                        FloatTxt_Price.Text.Trim(),//单价
+                        FloatTxt_Money.Text.Trim(),//金额
+                        Txt_NumBy1.Text.Trim(),//数量1
+                        Txt_NumBy2.Text.Trim(),//数量2
+                        FloatTxt_DeductWei.Text.Trim(),//扣重
+                        FloatTxt_Impurity.Text.Trim()//扣杂
                         );
                 // EndNet is computed before Money because the Money formula takes FloatTxt_EndNet
                 // as an input. Swapping the two blocks would price the old net.
                 FloatTxt_EndNet.Text = value.ToString();
                 // The raw formula result is shown first, then replaced by the rounded value. If
                 // the conversion throws, the unrounded text stays in the box.
-                decimal value2 = Values.Float.NumDig(System.Convert.ToDecimal(FloatTxt_EndNet.Text.Trim()), NumDigit.EndNetDigit, NumDigit.EndNetRound);
-                FloatTxt_EndNet.Text = value2.ToString();
+                FloatTxt_EndNet.Text = Values.Float.NumDig(System.Convert.ToDecimal(FloatTxt_EndNet.Text.Trim()), NumDigit.EndNetDigit, NumDigit.EndNetRound).ToString();
             }
             catch
             {
@@ -191,20 +189,19 @@ namespace WELSATRA.Weight
             try
             {
                 object value = compute.RunEval("Money",//明细
-                        FloatTxt_Gross.Text.ToString().Trim(),//毛重
-                        FloatTxt_Tare.Text.ToString().Trim(),//皮重
-                        FloatTxt_Net.Text.ToString().Trim(),//净重
-                        FloatTxt_EndNet.Text.ToString().Trim(),//实物净重
-                        FloatTxt_Price.Text.ToString().Trim(),//单价
-                        FloatTxt_Money.Text.ToString().Trim(),//金额
-                        Txt_NumBy1.Text.ToString().Trim(),//数量1
-                        Txt_NumBy2.Text.ToString().Trim(),//数量2
-                        FloatTxt_DeductWei.Text.ToString().Trim(),//扣重
-                        FloatTxt_Impurity.Text.ToString().Trim()//扣杂
+                        FloatTxt_Gross.Text.Trim(),//毛重
+                        FloatTxt_Tare.Text.Trim(),//皮重
+                        FloatTxt_Net.Text.Trim(),//净重
+                        FloatTxt_EndNet.Text.Trim(),//实物净重
+                        FloatTxt_Price.Text.Trim(),//单价
+                        FloatTxt_Money.Text.Trim(),//金额
+                        Txt_NumBy1.Text.Trim(),//数量1
+                        Txt_NumBy2.Text.Trim(),//数量2
+                        FloatTxt_DeductWei.Text.Trim(),//扣重
+                        FloatTxt_Impurity.Text.Trim()//扣杂
                         );
                 FloatTxt_Money.Text = value.ToString();
-                decimal value2 = Values.Float.NumDig(System.Convert.ToDecimal(FloatTxt_Money.Text.Trim()), NumDigit.MoneyDigit, NumDigit.MoneyRound);
-                FloatTxt_Money.Text = value2.ToString();
+                FloatTxt_Money.Text = Values.Float.NumDig(System.Convert.ToDecimal(FloatTxt_Money.Text.Trim()), NumDigit.MoneyDigit, NumDigit.MoneyRound).ToString();
             }
             catch
             {
@@ -286,7 +283,7 @@ namespace WELSATRA.Weight
         {
             // Any type other than "对外" shows the full gross, tare, net, price and deduction
             // layout. "对外" keeps only a single weight reading plus quantity 1.
-            if (Com_Type.SelectedText.ToString() != "对外")
+            if (Com_Type.SelectedText != "对外")
             {
                 Btn_Gross.Text = "取毛重";
                 Lab_Gross.Text = "毛重";

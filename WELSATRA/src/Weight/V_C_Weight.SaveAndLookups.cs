@@ -20,7 +20,7 @@ namespace WELSATRA.Weight
             if (!BLL.User.RoleBLL.CheckRolePower(Btn_Save.Tag.ToString().Trim()))
             {
                 MessageBox.Show("无此权限", "称重提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                result = result = false;
+                result = false;
             }
             else
             {
@@ -40,7 +40,7 @@ namespace WELSATRA.Weight
                         if (Txt_CarCode.Text == "")
                         {
                             MessageBox.Show("请输入车号！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            result = result = false;
+                            result = false;
                             return result;
                         }
 
@@ -77,7 +77,7 @@ namespace WELSATRA.Weight
                                     else
                                     {
                                         MessageBox.Show("数据错误，请重新输入！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                        result = result = false;
+                                        result = false;
                                         return result;
                                     }
                                 }
@@ -112,7 +112,7 @@ namespace WELSATRA.Weight
                                         else
                                         {
                                             MessageBox.Show("数据错误，请重新输入！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                            result = result = false;
+                                            result = false;
                                             return result;
                                         }
                                     }
@@ -120,7 +120,7 @@ namespace WELSATRA.Weight
                                     {
                                         MessageBox.Show("净重不能为零或负数，请重新称重！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                         fresh(0);
-                                        result = result = false;
+                                        result = false;
                                         return result;
                                     }
                                 }
@@ -140,7 +140,7 @@ namespace WELSATRA.Weight
                                     catch (Exception)
                                     {
                                         MessageBox.Show("数据错误，请重新输入！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                        result = result = false;
+                                        result = false;
                                         return result;
                                     }
                                 }
@@ -148,7 +148,7 @@ namespace WELSATRA.Weight
                                 {
                                     MessageBox.Show("净重不能为零或负数，请重新称重！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     fresh(0);
-                                    result = result = false;
+                                    result = false;
                                     return result;
                                 }
                             }
@@ -157,7 +157,7 @@ namespace WELSATRA.Weight
                         {
                             MessageBox.Show("数据不全，请重新输入重量！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             fresh(0);
-                            result = result = false;
+                            result = false;
                             return result;
                         }
                     }
@@ -186,7 +186,7 @@ namespace WELSATRA.Weight
                         catch (Exception ex)
                         {
                             MessageBox.Show(ex.Message, "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            result = result = false;
+                            result = false;
                             return result;
                         }
                     }
@@ -220,7 +220,7 @@ namespace WELSATRA.Weight
                 else
                 {
                     MessageBox.Show("车辆越位！", "红外提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    result = result = false;
+                    result = false;
                     return result;
                 }
             }
@@ -232,7 +232,7 @@ namespace WELSATRA.Weight
         private void Btn_Save_Click(object sender, EventArgs e)
         {
             // Only the literal selected text "对外" goes to Save1. Every other type goes to Save.
-            if (Com_Type.SelectedText.ToString() == "对外")
+            if (Com_Type.SelectedText == "对外")
             {
                 Save1();
             }
@@ -541,11 +541,9 @@ namespace WELSATRA.Weight
             Values.Float.Money = Values.Float.NumDig(Values.Float.Money, NumDigit.MoneyDigit, NumDigit.MoneyRound);
             FloatTxt_Money.Text = Values.Float.Money.ToString();
             FloatTxt_Money.Enabled = false;
-            decimal m;
             if (Convert.ToDecimal(FloatTxt_InhereWei.Text.Trim()) != 0)
             {
-                m = Convert.ToDecimal(FloatTxt_InhereWei.Text.Trim()) - Convert.ToDecimal(FloatTxt_EndNet.Text.Trim());
-                FloatTxt_DifferWei.Text = m.ToString();
+                FloatTxt_DifferWei.Text = (Convert.ToDecimal(FloatTxt_InhereWei.Text.Trim()) - Convert.ToDecimal(FloatTxt_EndNet.Text.Trim())).ToString();
             }
         }
 

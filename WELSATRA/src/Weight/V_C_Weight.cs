@@ -7,6 +7,7 @@ using WELSATRA.Weight;
 using WELSATRA.SysInfo;
 using WELSATRA.BaseClass;
 using WELSATRA.BLL.SysInfo;
+using WELSATRA.ConstVar;
 
 namespace WELSATRA.Weight
 {
@@ -292,7 +293,7 @@ namespace WELSATRA.Weight
                 mycomm.CardPortName = inout.IniReadValue("IdCard", "Serial");
                 // The port name and baud rate come from Config.dll. The framing comes from the
                 // reader row.
-                mycomm.CardBaudRate = int.Parse(inout.IniReadValue("IdCard", "BaudRate").ToString());
+                mycomm.CardBaudRate = int.Parse(inout.IniReadValue("IdCard", "BaudRate"));
 
                 mycomm.OpenCard();
             }
@@ -343,7 +344,7 @@ namespace WELSATRA.Weight
                     {
                         mycomm.OrderMode = MyComm.MyComm.Enum_OrderMode.倒序;
                     }
-                    mycomm.BaudRate = int.Parse(inout.IniReadValue("Meter", "BaudRate").ToString());
+                    mycomm.BaudRate = int.Parse(inout.IniReadValue("Meter", "BaudRate"));
                     mycomm.DataBits = int.Parse(ds.Tables[0].Rows[con]["数据位"].ToString());
                     mycomm.Parit = int.Parse(ds.Tables[0].Rows[con]["奇偶校验"].ToString());
                     mycomm.Stopbits = int.Parse(ds.Tables[0].Rows[con]["停止位"].ToString());
@@ -500,14 +501,14 @@ namespace WELSATRA.Weight
             Values.Txt.Carry = Txt_Carry.Tag.ToString().Trim();
             Values.Txt.Model = Txt_Model.Tag.ToString().Trim();
             Values.Txt.Driver = Txt_Driver.Tag.ToString().Trim();
-            Values.Txt.Spare = Txt_TxtBy1.Text.ToString().Trim();
-            Values.Txt.TxtBy2 = Txt_TxtBy2.Text.ToString().Trim();
+            Values.Txt.Spare = Txt_TxtBy1.Text.Trim();
+            Values.Txt.TxtBy2 = Txt_TxtBy2.Text.Trim();
             // Convert.ToDecimal throws on empty or non-numeric text. These boxes must hold a
             // number such as "0".
-            Values.Float.NumBy1 = Convert.ToDecimal(Txt_NumBy1.Text.ToString().Trim());
-            Values.Float.NumBy2 = Convert.ToDecimal(Txt_NumBy2.Text.ToString().Trim());
-            Values.Float.Money = Convert.ToDecimal(FloatTxt_Money.Text.ToString().Trim());
-            Values.Float.EndNet = Convert.ToDecimal(FloatTxt_EndNet.Text.ToString().Trim());
+            Values.Float.NumBy1 = Convert.ToDecimal(Txt_NumBy1.Text.Trim());
+            Values.Float.NumBy2 = Convert.ToDecimal(Txt_NumBy2.Text.Trim());
+            Values.Float.Money = Convert.ToDecimal(FloatTxt_Money.Text.Trim());
+            Values.Float.EndNet = Convert.ToDecimal(FloatTxt_EndNet.Text.Trim());
             Values.Float.InhereWei = Convert.ToDecimal(FloatTxt_InhereWei.Text.Trim());
             Values.Float.DifferWei = Convert.ToDecimal(FloatTxt_DifferWei.Text.Trim());
 
@@ -561,9 +562,9 @@ namespace WELSATRA.Weight
                                 // Under CodeWay 0 the shown code is stored. Under CodeWay 1 the
                                 // code is left empty. Any other CodeWay keeps the code from the
                                 // previous save.
-                                if (CodeWay == 0)
+                                if (CodeWay == (int)EnumCodeWay.CodeMean)
                                     Values.Code = Lab_Code.Text;
-                                if (CodeWay == 1)
+                                if (CodeWay == (int)EnumCodeWay.CodeDate)
                                     Values.Code = "";
                                 // The gross flag takes priority. If both flags are set, the
                                 // weighing is stored as a gross insert.
