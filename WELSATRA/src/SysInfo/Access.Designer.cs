@@ -22,7 +22,7 @@ namespace WELSATRA.SysInfo
             this.Txt_load = new System.Windows.Forms.TextBox();
             this.Btn_Browse = new System.Windows.Forms.Button();
             this.FileName = new System.Windows.Forms.TextBox();
-            this.label2 = new System.Windows.Forms.Label();
+            this.Lab_FileName = new System.Windows.Forms.Label();
             this.dakai = new System.Windows.Forms.Button();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.Btn_New = new System.Windows.Forms.ToolStripButton();
@@ -66,14 +66,14 @@ namespace WELSATRA.SysInfo
             this.FileName.Size = new System.Drawing.Size(223, 21);
             this.FileName.TabIndex = 3;
             // 
-            // label2
+            // Lab_FileName
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(12, 60);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(113, 12);
-            this.label2.TabIndex = 4;
-            this.label2.Text = "请输入数据库名称：";
+            this.Lab_FileName.AutoSize = true;
+            this.Lab_FileName.Location = new System.Drawing.Point(12, 60);
+            this.Lab_FileName.Name = "Lab_FileName";
+            this.Lab_FileName.Size = new System.Drawing.Size(113, 12);
+            this.Lab_FileName.TabIndex = 4;
+            this.Lab_FileName.Text = "请输入数据库名称：";
             // 
             // dakai
             // 
@@ -144,7 +144,7 @@ namespace WELSATRA.SysInfo
             this.Controls.Add(this.Btn_OK);
             this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.dakai);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.Lab_FileName);
             this.Controls.Add(this.FileName);
             this.Controls.Add(this.Btn_Browse);
             this.Controls.Add(this.Txt_load);
@@ -169,7 +169,7 @@ namespace WELSATRA.SysInfo
         private System.Windows.Forms.TextBox Txt_load;
         private System.Windows.Forms.Button Btn_Browse;
         private System.Windows.Forms.TextBox FileName;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label Lab_FileName;
         private System.Windows.Forms.Button dakai;
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripButton Btn_New;

@@ -89,7 +89,7 @@ namespace WELSATRA.SysInfo
             FileName.Enabled = true;
             dakai.Enabled = true;
             Btn_Browse.Enabled = true;
-            label2.Visible = true;
+            Lab_FileName.Visible = true;
             FileName.Visible = true;
             Btn_Browse.Visible = true;
         }
@@ -350,7 +350,7 @@ namespace WELSATRA.SysInfo
         /// </summary>
         private void Btn_Backup_Click(object sender, EventArgs e)
         {
-            label2.Visible = false;
+            Lab_FileName.Visible = false;
             FileName.Visible = false;
             dakai.Visible = false;
             Btn_Browse.Visible = false;
@@ -377,7 +377,7 @@ namespace WELSATRA.SysInfo
             }
             else
             {    
-                label2.Visible = false;
+                Lab_FileName.Visible = false;
                 FileName.Visible = false;
                 dakai.Visible = false;
                 Btn_Browse.Visible = false;

@@ -24,8 +24,8 @@ namespace WELSATRA.Weight
             this.Lab_Place = new System.Windows.Forms.Label();
             this.Lab_Send = new System.Windows.Forms.Label();
             this.Lab_Accept = new System.Windows.Forms.Label();
-            this.label16 = new System.Windows.Forms.Label();
-            this.label17 = new System.Windows.Forms.Label();
+            this.Lab_DeductRatePercent = new System.Windows.Forms.Label();
+            this.Lab_ImpurityRatePercent = new System.Windows.Forms.Label();
             this.Btn_CarCode = new System.Windows.Forms.Button();
             this.Btn_Item = new System.Windows.Forms.Button();
             this.Btn_Specs = new System.Windows.Forms.Button();
@@ -103,7 +103,7 @@ namespace WELSATRA.Weight
             this.dtp_BeginTime = new System.Windows.Forms.DateTimePicker();
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.Gb_RoadSluice = new System.Windows.Forms.GroupBox();
             this.Lab_RoadSluice2 = new System.Windows.Forms.Label();
             this.Lab_RoadSluice1 = new System.Windows.Forms.Label();
             this.PB_RoadSluice2 = new System.Windows.Forms.PictureBox();
@@ -142,7 +142,7 @@ namespace WELSATRA.Weight
             this.Weight_Info.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.Pb_IdCard)).BeginInit();
             this.groupBox3.SuspendLayout();
-            this.groupBox1.SuspendLayout();
+            this.Gb_RoadSluice.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PB_RoadSluice2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PB_RoadSluice1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Gv_Weight)).BeginInit();
@@ -220,25 +220,25 @@ namespace WELSATRA.Weight
             this.Lab_Accept.Text = "label7";
             this.Lab_Accept.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // label16
+            // Lab_DeductRatePercent
             // 
-            this.label16.AutoSize = true;
-            this.label16.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label16.Location = new System.Drawing.Point(600, 219);
-            this.label16.Name = "label16";
-            this.label16.Size = new System.Drawing.Size(19, 19);
-            this.label16.TabIndex = 50;
-            this.label16.Text = "%";
+            this.Lab_DeductRatePercent.AutoSize = true;
+            this.Lab_DeductRatePercent.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.Lab_DeductRatePercent.Location = new System.Drawing.Point(600, 219);
+            this.Lab_DeductRatePercent.Name = "Lab_DeductRatePercent";
+            this.Lab_DeductRatePercent.Size = new System.Drawing.Size(19, 19);
+            this.Lab_DeductRatePercent.TabIndex = 50;
+            this.Lab_DeductRatePercent.Text = "%";
             // 
-            // label17
+            // Lab_ImpurityRatePercent
             // 
-            this.label17.AutoSize = true;
-            this.label17.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label17.Location = new System.Drawing.Point(600, 249);
-            this.label17.Name = "label17";
-            this.label17.Size = new System.Drawing.Size(19, 19);
-            this.label17.TabIndex = 51;
-            this.label17.Text = "%";
+            this.Lab_ImpurityRatePercent.AutoSize = true;
+            this.Lab_ImpurityRatePercent.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.Lab_ImpurityRatePercent.Location = new System.Drawing.Point(600, 249);
+            this.Lab_ImpurityRatePercent.Name = "Lab_ImpurityRatePercent";
+            this.Lab_ImpurityRatePercent.Size = new System.Drawing.Size(19, 19);
+            this.Lab_ImpurityRatePercent.TabIndex = 51;
+            this.Lab_ImpurityRatePercent.Text = "%";
             // 
             // Btn_CarCode
             // 
@@ -678,9 +678,9 @@ namespace WELSATRA.Weight
             this.Weight_Info.Controls.Add(this.Lab_Carry);
             this.Weight_Info.Controls.Add(this.FloatTxt_Gross);
             this.Weight_Info.Controls.Add(this.Lab_Model);
-            this.Weight_Info.Controls.Add(this.label17);
+            this.Weight_Info.Controls.Add(this.Lab_ImpurityRatePercent);
             this.Weight_Info.Controls.Add(this.Btn_Model);
-            this.Weight_Info.Controls.Add(this.label16);
+            this.Weight_Info.Controls.Add(this.Lab_DeductRatePercent);
             this.Weight_Info.Controls.Add(this.Lab_Driver);
             this.Weight_Info.Controls.Add(this.Btn_Spare);
             this.Weight_Info.Controls.Add(this.Lab_TxtBy1);
@@ -1231,7 +1231,7 @@ namespace WELSATRA.Weight
             this.groupBox3.Controls.Add(this.label2);
             this.groupBox3.Controls.Add(this.Weight_Oper);
             this.groupBox3.Controls.Add(this.Weight_Info);
-            this.groupBox3.Controls.Add(this.groupBox1);
+            this.groupBox3.Controls.Add(this.Gb_RoadSluice);
             this.groupBox3.Dock = System.Windows.Forms.DockStyle.Top;
             this.groupBox3.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.groupBox3.Location = new System.Drawing.Point(0, 88);
@@ -1316,20 +1316,20 @@ namespace WELSATRA.Weight
             this.label2.TabIndex = 1015;
             this.label2.Text = "开始日期：";
             // 
-            // groupBox1
+            // Gb_RoadSluice
             // 
-            this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)));
-            this.groupBox1.Controls.Add(this.Lab_RoadSluice2);
-            this.groupBox1.Controls.Add(this.Lab_RoadSluice1);
-            this.groupBox1.Controls.Add(this.PB_RoadSluice2);
-            this.groupBox1.Controls.Add(this.PB_RoadSluice1);
-            this.groupBox1.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.groupBox1.Location = new System.Drawing.Point(716, 26);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(226, 162);
-            this.groupBox1.TabIndex = 1014;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Visible = false;
+            this.Gb_RoadSluice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)));
+            this.Gb_RoadSluice.Controls.Add(this.Lab_RoadSluice2);
+            this.Gb_RoadSluice.Controls.Add(this.Lab_RoadSluice1);
+            this.Gb_RoadSluice.Controls.Add(this.PB_RoadSluice2);
+            this.Gb_RoadSluice.Controls.Add(this.PB_RoadSluice1);
+            this.Gb_RoadSluice.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.Gb_RoadSluice.Location = new System.Drawing.Point(716, 26);
+            this.Gb_RoadSluice.Name = "Gb_RoadSluice";
+            this.Gb_RoadSluice.Size = new System.Drawing.Size(226, 162);
+            this.Gb_RoadSluice.TabIndex = 1014;
+            this.Gb_RoadSluice.TabStop = false;
+            this.Gb_RoadSluice.Visible = false;
             // 
             // Lab_RoadSluice2
             // 
@@ -1708,8 +1708,8 @@ namespace WELSATRA.Weight
             ((System.ComponentModel.ISupportInitialize)(this.Pb_IdCard)).EndInit();
             this.groupBox3.ResumeLayout(false);
             this.groupBox3.PerformLayout();
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
+            this.Gb_RoadSluice.ResumeLayout(false);
+            this.Gb_RoadSluice.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PB_RoadSluice2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PB_RoadSluice1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Gv_Weight)).EndInit();

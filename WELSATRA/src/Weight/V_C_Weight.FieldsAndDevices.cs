@@ -320,10 +320,11 @@ namespace WELSATRA.Weight
             BLL.element("DifferWei", Lab_DifferWei, FloatTxt_DifferWei);
 
             BLL.element("DeductWei", Lab_DeductWei, FloatTxt_DeductWei);
-            // The rate fields pass one more label, label16 and label17, after the input box.
-            BLL.element("DeductRate", Lab_DeductRate, FloatTxt_DeductRate, label16);
+            // The rate fields pass one more label, Lab_DeductRatePercent and Lab_ImpurityRatePercent,
+            // after the input box.
+            BLL.element("DeductRate", Lab_DeductRate, FloatTxt_DeductRate, Lab_DeductRatePercent);
             BLL.element("Impurity", Lab_Impurity, FloatTxt_Impurity);
-            BLL.element("ImpurityRate", Lab_ImpurityRate, FloatTxt_ImpurityRate, label17);
+            BLL.element("ImpurityRate", Lab_ImpurityRate, FloatTxt_ImpurityRate, Lab_ImpurityRatePercent);
 
 
             foreach (DataGridViewColumn gc in Gv_Weight.Columns)

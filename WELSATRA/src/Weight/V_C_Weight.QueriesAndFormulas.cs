@@ -308,8 +308,8 @@ namespace WELSATRA.Weight
                 FloatTxt_Impurity.Visible = true;
                 Lab_ImpurityRate.Visible = true;
                 FloatTxt_ImpurityRate.Visible = true;
-                label16.Visible = true;
-                label17.Visible = true;
+                Lab_DeductRatePercent.Visible = true;
+                Lab_ImpurityRatePercent.Visible = true;
                 //系统标签
                 ziduanming();
             }
@@ -344,8 +344,8 @@ namespace WELSATRA.Weight
                 FloatTxt_Impurity.Visible = false;
                 Lab_ImpurityRate.Visible = false;
                 FloatTxt_ImpurityRate.Visible = false;
-                label16.Visible = false;
-                label17.Visible = false;
+                Lab_DeductRatePercent.Visible = false;
+                Lab_ImpurityRatePercent.Visible = false;
             }
         }
 
@@ -367,11 +367,12 @@ namespace WELSATRA.Weight
             BLL.element("InhereWei", Lab_InhereWei, FloatTxt_InhereWei);
             BLL.element("DifferWei", Lab_DifferWei, FloatTxt_DifferWei);
             BLL.element("DeductWei", Lab_DeductWei, FloatTxt_DeductWei);
-            // The deduction and impurity rate fields also pass label16 and label17. These two
-            // labels are shown and hidden together with the rate boxes above.
-            BLL.element("DeductRate", Lab_DeductRate, FloatTxt_DeductRate, label16);
+            // The deduction and impurity rate fields also pass Lab_DeductRatePercent and
+            // Lab_ImpurityRatePercent. These two labels are shown and hidden together with the rate
+            // boxes above.
+            BLL.element("DeductRate", Lab_DeductRate, FloatTxt_DeductRate, Lab_DeductRatePercent);
             BLL.element("Impurity", Lab_Impurity, FloatTxt_Impurity);
-            BLL.element("ImpurityRate", Lab_ImpurityRate, FloatTxt_ImpurityRate, label17);
+            BLL.element("ImpurityRate", Lab_ImpurityRate, FloatTxt_ImpurityRate, Lab_ImpurityRatePercent);
         }
 
         /// <summary>

@@ -94,8 +94,8 @@ namespace WELSATRA.Weight
         private WELSATRA.Control.TextBox.TextBox Txt_Send;
         private WELSATRA.Control.TextBox.TextBox Txt_Accept;
         private WELSATRA.Control.MyComboBox.MyComboBox Com_Type;
-        private System.Windows.Forms.Label label16;
-        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label Lab_DeductRatePercent;
+        private System.Windows.Forms.Label Lab_ImpurityRatePercent;
         private WELSATRA.Control.TextBox.FloatTextBox FloatTxt_Gross;
         private WELSATRA.Control.TextBox.FloatTextBox FloatTxt_Tare;
         private WELSATRA.Control.TextBox.FloatTextBox FloatTxt_Net;
@@ -146,7 +146,7 @@ namespace WELSATRA.Weight
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.PictureBox PB_RoadSluice2;
         private System.Windows.Forms.PictureBox PB_RoadSluice1;
-        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox Gb_RoadSluice;
         private System.Windows.Forms.Label Lab_RoadSluice2;
         private System.Windows.Forms.Label Lab_RoadSluice1;
         private System.Windows.Forms.PictureBox Pb_IdCard;
@@ -413,7 +413,7 @@ namespace WELSATRA.Weight
                 {
                     PB_RoadSluice1.Visible = false;
                     PB_RoadSluice2.Visible = false;
-                    groupBox1.Visible = false;
+                    Gb_RoadSluice.Visible = false;
                     Lab_RoadSluice1.Visible = false;
                     Lab_RoadSluice2.Visible = false;
                 }
